@@ -81,6 +81,11 @@ class App
     public static string[] 時間計算結果2 = new string[10];
     public static string[] 時間計算結果3 = new string[10];
 
+    /// <summary>
+    /// 時間計算結果1/2/3 の表示行番号 (Num0 … Num9 が各配列の 10 スロットに対応)。
+    /// </summary>
+    public enum 結果表示FLAG { Num0, Num1, Num2, Num3, Num4, Num5, Num6, Num7, Num8, Num9 }
+
     public static double 計=0;
     public static double 消費税=0;
     public static double 合計=0;

@@ -1,4 +1,3 @@
-using D_SPPLAN_L;
 using System;
 using System.Data;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
-using Microsoft.WindowsAPICodePack.Dialogs;
 using System.IO;
 using OfficeOpenXml;
 

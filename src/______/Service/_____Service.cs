@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using 故障処理作業;
-using 故障処理作業.Model;
 
 namespace 故障処理作業.Service
 {
@@ -191,7 +190,7 @@ namespace 故障処理作業.Service
         /// <summary>
         /// 分 → 時間（0.5h 単位で丸め）
         /// </summary>
-        private static double RoundToHalfHour(double minutes)
+        internal static double RoundToHalfHour(double minutes)
         {
             // The remainder is the fraction of the hour. Below 0.25 (under 15 minutes) it rounds
             // down, below 0.75 (under 45 minutes) it becomes .5, and otherwise it rounds up. For

@@ -7,9 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using System.泉工業;
-using static System.泉工業.spClass;
-using static 故障_復旧作業2024et.Form1_故障処理;
 
 namespace 故障処理作業.Service
 {
@@ -35,13 +32,13 @@ namespace 故障処理作業.Service
 
 			if (App.保存フォルダパス == "")
 			{
-				spClass.MsgStop("データフォルダが存在しません。データを開くもしくは保存してから出力してください。", "故障処理作業");
+				sb.MsgStop("データフォルダが存在しません。データを開くもしくは保存してから出力してください。", "故障処理作業");
 				return;
 			}
 
-			if (spClass.IsFileLocked(path))
+			if (sb.IsFileLocked(path))
 			{
-				spClass.MsgStop(path + "使用中ではありませんか？", "故障処理作業");
+				sb.MsgStop(path + "使用中ではありませんか？", "故障処理作業");
 				return;
 			}
 
@@ -426,13 +423,13 @@ namespace 故障処理作業.Service
 
 			if (App.保存フォルダパス == "")
 			{
-				spClass.MsgStop("データフォルダが存在しません。データを開くもしくは保存してから出力してください。", "故障処理作業");
+				sb.MsgStop("データフォルダが存在しません。データを開くもしくは保存してから出力してください。", "故障処理作業");
 				return;
 			}
 
-			if (spClass.IsFileLocked(path))
+			if (sb.IsFileLocked(path))
 			{
-				spClass.MsgStop(path + "使用中ではありませんか？", "故障処理作業");
+				sb.MsgStop(path + "使用中ではありませんか？", "故障処理作業");
 				return;
 			}
 
@@ -556,9 +553,9 @@ namespace 故障処理作業.Service
 
 			var path_ = App.保存フォルダパス + @"\添付ファイル";
 			path = path_ + "\\" + outfileNm;
-			if (spClass.IsFileLocked(path))
+			if (global::sb.IsFileLocked(path))
 			{
-				spClass.MsgStop(path + "使用中ではありませんか？", "添付ファイル");
+				global::sb.MsgStop(path + "使用中ではありませんか？", "添付ファイル");
 				return "";
 			}
 			var template = new FileInfo(path1);
@@ -727,9 +724,9 @@ namespace 故障処理作業.Service
 
 			var path_ = App.保存フォルダパス + @"\添付ファイル";
 			path = path_ + "\\" + outfileNm;
-			if (spClass.IsFileLocked(path))
+			if (global::sb.IsFileLocked(path))
 			{
-				spClass.MsgStop(path + "使用中ではありませんか？", "添付ファイル");
+				global::sb.MsgStop(path + "使用中ではありませんか？", "添付ファイル");
 				return "";
 			}
 
@@ -821,13 +818,13 @@ namespace 故障処理作業.Service
 
 			if (App.保存フォルダパス == "")
 			{
-				spClass.MsgStop("データフォルダが存在しません。データを開くもしくは保存してから出力してください。", "故障処理作業");
+				sb.MsgStop("データフォルダが存在しません。データを開くもしくは保存してから出力してください。", "故障処理作業");
 				return;
 			}
 
-			if (spClass.IsFileLocked(path))
+			if (sb.IsFileLocked(path))
 			{
-				spClass.MsgStop(path + "使用中ではありませんか？", "故障処理作業");
+				sb.MsgStop(path + "使用中ではありませんか？", "故障処理作業");
 				return;
 			}
 			pathToUse = System.IO.File.Exists(path) ? path : (path1);

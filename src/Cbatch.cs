@@ -13,7 +13,7 @@ internal class Cbatch
         {
             App.ds工事.Tables.Remove("DB05_待機班外出動車両");
         }
-        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ(String.Empty, dsn));
+        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("DB05_待機班外出動車両", dsn));
         //外出動車両が30未満の場合
         if (App.ds工事.Tables["DB05_待機班外出動車両"].Rows.Count < 30)
         {

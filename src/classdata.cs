@@ -62,27 +62,27 @@ class ClassData
     public void AddTable(string dsn)
     {        
 
-        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("",dsn));
-        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("",dsn));
-        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("",dsn));
-        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("",dsn));
-        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("",dsn));
-        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("",dsn));
-        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("",dsn));
-        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("",dsn));
-        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("",dsn));
-        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("",dsn));
-        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("",dsn));
-        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("",dsn));
-        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("",dsn));
-        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("",dsn));
-        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("",dsn));
-        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("",dsn));
-        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("",dsn));
-        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("",dsn));
-        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("",dsn));
-        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("",dsn));
-        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("",dsn));
+        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("DB00_デフォルト設定",dsn));
+        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("DB01_工事情報_処理状況",dsn));
+        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("DB02_工事情報_処理内容",dsn));
+        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("DB03_出勤情報待機班",dsn));
+        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("DB04_出勤情報待機班外",dsn));
+        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("DB05_待機班外出動車両",dsn));
+        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("DB06_交通管理工仮設工材料費",dsn));
+        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("DB07_A_工事内容_1班",dsn));
+        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("DB07_B_工事内容_2班",dsn));
+        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("DB07_C_工事内容_3班",dsn));
+        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("DB07_D_工事内容_4班",dsn));
+        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("DB07_E_工事内容_5班",dsn));
+        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("DB08_A_時間管理_待機車両_1班",dsn));
+        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("DB08_B_時間管理_待機車両_2班",dsn));
+        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("DB08_C_時間管理_待機車両_3班",dsn));
+        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("DB08_D_時間管理_待機車両_4班",dsn));
+        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("DB08_E_時間管理_待機車両_5班",dsn));
+        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("DB09_自由入力_待機班",dsn));
+        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("DB10_自由入力_待機班外出動",dsn));
+        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("DB11_自由入力_待機班外待機",dsn));
+        App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業入力データ("DB12_西新宿対応",dsn));
 
         App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業呼出データ("DBF1_依頼者"));
         App.ds工事.Tables.Add(CDb故障処理作業.Get故障処理作業呼出データ("DBF2_現場責任者"));
@@ -129,7 +129,7 @@ class ClassCbDbGet
         //使用単価のＤＢを読む
         dsn = App.m_DB_単価;
         CMdb.Connect(dsn, -1);
-        Getコンボボックス用DB取得_sub("", ds単価);
+        Getコンボボックス用DB取得_sub("単価_DATA", ds単価);
         CMdb.Disconnect();
 
         return ds単価;
@@ -144,7 +144,7 @@ class ClassCbDbGet
         //使用単価のＤＢを読む
         dsn = App.m_DB_単価;
         CMdb.Connect(dsn, -1);
-        Getコンボボックス用DB取得_sub("", ds単価);        
+        Getコンボボックス用DB取得_sub("単価_西新宿対応", ds単価);        
 
         CMdb.Disconnect();
 
@@ -156,7 +156,7 @@ class ClassCbDbGet
         dsn = App.m_Table_CB_inp;
         CMdb.Connect(dsn, -1);
 
-        Getコンボボックス用DB取得_sub("", dscb故障処理作業);
+        Getコンボボックス用DB取得_sub("M_CB_01_待機状況", dscb故障処理作業);
 
         for (int i = 1; i <= 100; i++) {
             Getコンボボックス用DB取得_sub2("M_CB_01_待機状況", "M_CB_01_待機状況_" + i.ToString() , dscb故障処理作業);

@@ -1,0 +1,148 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace 故障処理作業.Tests
+{
+    /// <summary>主画面の操作を、画面が呼ぶメソッドで通す (メッセージの出ない道筋)。</summary>
+    public class 画面Tests : IDisposable
+    {
+        private readonly string 名前 = "画面test_" + Guid.NewGuid().ToString("N");
+        private readonly Form入力画面 画面;
+
+        public 画面Tests()
+        {
+            App.start();
+            App.dt.ks.inp = new C故障処理作業Inp();
+            App.dt.ks.ku.C完了届list.Clear();
+            画面 = new Form入力画面();
+            画面.表示();
+        }
+
+        public void Dispose()
+        {
+            画面.Dispose();
+            string dir = App.m_dataDir.Replace('\\', '/') + "/" + 名前;
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+        }
+
+        private DataGridViewCell 値(string 項目)
+        {
+            return 画面.dgv入力.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == 項目).Cells[1];
+        }
+
+        private DataGridView 一覧(string name)
+        {
+            return 画面.dgvリスト.First(d => d.Name == name);
+        }
+
+        [Fact]
+        public void 新規は工事フォルダを作って開く()
+        {
+            Assert.True(画面.新規(名前));
+
+            Assert.True(File.Exists(App.保存フォルダパス + "\\DB_故障処理作業.mdb"));
+            Assert.True(File.Exists(App.m_DB_使用単価));
+            Assert.Equal(名前, App.工事名);
+            Assert.Equal("サンプル管路株式会社", 値("施工会社_手入力").Value);
+            Assert.Equal(100, 一覧("dgvk1").Rows.Count);
+            Assert.Equal(30, 一覧("dgvts").Rows.Count);
+        }
+
+        [Fact]
+        public void 使われている名前の工事フォルダは作らない()
+        {
+            画面.新規(名前);
+            File.WriteAllText(App.m_DB_使用単価, "x");
+
+            sb.工事フォルダ作成();
+
+            Assert.Equal("入力された名前のフォルダは既に存在します。", App.ErrMessage);
+            Assert.Equal("x", File.ReadAllText(App.m_DB_使用単価));
+            App.ErrMessage = "";
+        }
+
+        [Fact]
+        public void 入力して保存した内容は開き直すと表示される()
+        {
+            画面.新規(名前);
+            string フォルダ = App.保存フォルダパス;
+            値("作業番号_手入力").Value = "A-77";
+            値("結果_完了_FLG").Value = true;
+            値("出動タイプ_code").Value = "1";
+            一覧("dgvk2").Rows[5].Cells["終了時刻_手入力"].Value = "17:30";
+            一覧("dgvk2").Rows[5].Cells["待機状況_code"].Value = "3";
+            一覧("dgvth").Rows[10].Cells["深夜間精算値_手入力"].Value = "2.0";
+            画面.dgv完了届.Rows.Add("普通作業員", "昼間", "人・時", "1.5", "4000", "6000", "");
+
+            画面.保存();
+
+            App.dt.ks.inp = new C故障処理作業Inp();
+            App.dt.ks.ku.C完了届list.Clear();
+            using (Form入力画面 次 = new Form入力画面())
+            {
+                次.開く(フォルダ);
+                DataGridViewCell 作業番号 = 次.dgv入力.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "作業番号_手入力").Cells[1];
+                Assert.Equal("A-77", 作業番号.Value);
+                Assert.True(App.dt.ks.inp.結果_完了_FLG);
+                Assert.Equal(1, App.dt.ks.inp.出動タイプ_code);
+                DataGridView k2 = 次.dgvリスト.First(d => d.Name == "dgvk2");
+                Assert.Equal("17:30", k2.Rows[5].Cells["終了時刻_手入力"].Value);
+                Assert.Equal(3, k2.Rows[5].Cells["待機状況_code"].Value);
+                Assert.Equal("2.0", App.dt.ks.inp.th.C自由入力待機班list[10].深夜間精算値_手入力);
+            }
+            var 使用単価 = new ClassMdb();
+            使用単価.Connect(フォルダ + "\\DB_故障処理使用単価.mdb", -1);
+            var rows = 使用単価.ExecuteSql("SELECT * FROM 使用単価", -1).Rows;
+            使用単価.Disconnect();
+            Assert.Single(rows);
+            Assert.Equal("6000", rows[0]["金額"]);
+        }
+
+        [Fact]
+        public void クリアは入力と工事フォルダを空にし_初期値は既定の会社情報を読む()
+        {
+            画面.新規(名前);
+            値("作業番号_手入力").Value = "A-77";
+            値("施工会社_手入力").Value = "別会社";
+            一覧("dgvk1").Rows[0].Cells["備考1_手入力"].Value = "メモ";
+
+            画面.クリア();
+
+            Assert.Equal("", 値("作業番号_手入力").Value);
+            Assert.Equal("", 値("施工会社_手入力").Value);
+            Assert.Equal("", 一覧("dgvk1").Rows[0].Cells["備考1_手入力"].Value);
+            Assert.Equal("", App.保存フォルダパス);
+
+            値("作業番号_手入力").Value = "B-1";
+            画面.初期値();
+
+            Assert.Equal("サンプル管路株式会社", 値("施工会社_手入力").Value);
+            Assert.Equal("", 値("作業番号_手入力").Value);
+        }
+
+        [Fact]
+        public void 時間計算は説明を並べて表示し_出動時刻が空なら何も変えない()
+        {
+            値("待機班_出動指示_年_手入力").Value = "7";
+            値("待機班_出動指示_月_手入力").Value = "6";
+            値("待機班_出動指示_日_手入力").Value = "2";
+            値("待機班_出動報告時間_時_手入力").Value = "9";
+            値("待機班_出動報告時間_分_手入力").Value = "0";
+            値("待機班_完了報告時間_時_手入力").Value = "12";
+            値("待機班_完了報告時間_分_手入力").Value = "15";
+
+            画面.時間計算();
+            TextBox 結果3 = 画面.Controls.Find("tx時間計算結果3", true).OfType<TextBox>().Single();
+            Assert.Contains("3.5H", 結果3.Text);
+
+            値("待機班外_出動指示_年_手入力").Value = "7";
+            値("待機班外_出動報告時間_時_手入力").Value = "";
+            画面.時間計算_班外();
+            Assert.Contains("3.5H", 結果3.Text);
+            Assert.StartsWith("待機班【平日 昼】", 画面.Controls.Find("tx時間計算結果1", true).Single().Text);
+        }
+    }
+}

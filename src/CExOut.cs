@@ -612,7 +612,7 @@ public class CExOut
                     {
                         出動車両名 = "2t高圧洗浄車 + 2tトラック";
                     }
-                    else if (inp.出動車両_code == 0)
+                    else if (inp.出動車両_code == 1)
                     {
                         出動車両名 = "2t高圧洗浄車のみ";
                     }

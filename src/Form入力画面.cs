@@ -23,6 +23,10 @@ namespace 故障処理作業 {
         private System.Windows.Forms.Button bt初期値;
         private System.Windows.Forms.Button bt時間計算;
         private System.Windows.Forms.Button bt時間計算_班外;
+        private System.Windows.Forms.Button bt作業内訳書;
+        private System.Windows.Forms.Button bt処理票;
+        private System.Windows.Forms.Button bt時間管理表;
+        private System.Windows.Forms.Button bt写真帳;
         private System.Windows.Forms.Label lb工事名;
         private System.Windows.Forms.TabControl tab;
         private System.Windows.Forms.TabPage tp時間計算結果;
@@ -119,6 +123,18 @@ namespace 故障処理作業 {
             結果表示();
         }
 
+        /// <summary>帳票を工事フォルダに書く。処理票は印刷する時・分の数値 (inpV) を先に作る。</summary>
+        public void 帳票(string 種類) {
+            書戻し();
+            CExOut ex = new CExOut();
+            switch (種類) {
+                case "作業内訳書": ex.内訳書(); break;
+                case "処理票": App.dt.ks.inpV.InpSetInpV(App.dt.ks.inp); ex.処理票(); break;
+                case "時間管理表": ex.時間管理表(); break;
+                case "写真帳": ex.写真帳(); break;
+            }
+        }
+
         private bool フォルダ作成(string 名前) {
             string 開いている工事 = App.保存フォルダパス;
             App.保存フォルダパス = App.m_dataDir + "\\" + 名前;
@@ -152,6 +168,9 @@ namespace 故障処理作業 {
         private void 実行(Action 操作) {
             try {
                 操作();
+            } catch (System.ComponentModel.Win32Exception ex) {
+                // 保存した帳票をデスクトップの関連付け (Excel など) で開く所。ファイルは書けている。
+                sb.Msg("ファイルは保存しましたが、開けませんでした。\n" + ex.Message, "故障処理作業");
             } catch (Exception ex) {
                 sb.MsgStop(ex.Message + (ex.InnerException != null ? "\n" + ex.InnerException.Message : ""), "故障処理作業");
             }
@@ -183,6 +202,7 @@ namespace 故障処理作業 {
         private void bt初期値_Click(object sender, EventArgs e) { 実行(初期値); }
         private void bt時間計算_Click(object sender, EventArgs e) { 実行(時間計算); }
         private void bt時間計算_班外_Click(object sender, EventArgs e) { 実行(時間計算_班外); }
+        private void bt帳票_Click(object sender, EventArgs e) { 実行(() => 帳票(((Button)sender).Text)); }
 
         /// <summary>工事名を聞く。取消なら null。</summary>
         private string 名前入力(string 題) {
@@ -307,7 +327,8 @@ namespace 故障処理作業 {
             ku.C完了届list.Clear();
             FieldInfo[] fs = 項目(typeof(C完了届));
             foreach (DataGridViewRow row in dgv完了届.Rows) {
-                if (row.IsNewRow) continue;
+                // 何も入っていない行 (Mono では新しい行に入っただけでできる) は行にしない。
+                if (row.IsNewRow || row.Cells.Cast<DataGridViewCell>().All(c => sb.GetS(c) == "")) continue;
                 ku.C完了届listAdd();
                 for (int c = 0; c < fs.Length; c++) 設定(fs[c], ku.C完了届list[ku.C完了届list.Count - 1], row.Cells[c]);
             }
@@ -351,6 +372,10 @@ namespace 故障処理作業 {
             this.bt初期値 = ボタン作成("bt初期値", "初期値", this.bt初期値_Click);
             this.bt時間計算 = ボタン作成("bt時間計算", "時間計算 (待機班)", this.bt時間計算_Click);
             this.bt時間計算_班外 = ボタン作成("bt時間計算_班外", "時間計算 (班外)", this.bt時間計算_班外_Click);
+            this.bt作業内訳書 = ボタン作成("bt作業内訳書", "作業内訳書", this.bt帳票_Click);
+            this.bt処理票 = ボタン作成("bt処理票", "処理票", this.bt帳票_Click);
+            this.bt時間管理表 = ボタン作成("bt時間管理表", "時間管理表", this.bt帳票_Click);
+            this.bt写真帳 = ボタン作成("bt写真帳", "写真帳", this.bt帳票_Click);
             this.lb工事名 = new System.Windows.Forms.Label();
             this.tab = new System.Windows.Forms.TabControl();
             this.tp時間計算結果 = new System.Windows.Forms.TabPage();
@@ -367,7 +392,8 @@ namespace 故障処理作業 {
             this.pnlボタン.AutoSize = true;
             this.pnlボタン.Name = "pnlボタン";
             this.pnlボタン.Controls.AddRange(new System.Windows.Forms.Control[] {
-                this.bt新規, this.bt開く, this.bt保存, this.btクリア, this.bt初期値, this.bt時間計算, this.bt時間計算_班外, this.lb工事名 });
+                this.bt新規, this.bt開く, this.bt保存, this.btクリア, this.bt初期値, this.bt時間計算, this.bt時間計算_班外,
+                this.bt作業内訳書, this.bt処理票, this.bt時間管理表, this.bt写真帳, this.lb工事名 });
             this.lb工事名.AutoSize = true;
             this.lb工事名.Margin = new System.Windows.Forms.Padding(12, 8, 3, 0);
             this.lb工事名.Name = "lb工事名";
@@ -383,6 +409,7 @@ namespace 故障処理作業 {
             列作成(this.dgv完了届, typeof(C完了届));
 
             this.tab.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tab.Multiline = true;
             this.tab.Name = "tab";
             this.tab.TabPages.Add(頁("入力", this.dgv入力));
             for (int i = 0; i < this.dgvリスト.Length; i++) {
@@ -410,7 +437,7 @@ namespace 故障処理作業 {
 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1100, 720);
+            this.ClientSize = new System.Drawing.Size(1000, 700);
             this.Controls.Add(this.tab);
             this.Controls.Add(this.pnlボタン);
             this.Name = "Form入力画面";

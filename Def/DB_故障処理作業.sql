@@ -369,3 +369,5 @@ INSERT INTO [DB12_西新宿対応] ([CODE]) VALUES (0);
 -- The defaults that 初期値 (Clearデフォルトデータ参照) loads and a new job starts with.
 UPDATE [DB00_デフォルト設定] SET [会社番号] = '0001', [施工会社] = 'サンプル管路株式会社',
     [代表取締役] = '代表取締役 管路太郎', [TEL] = '03-0000-0000', [代表理事名] = '代表理事 下水花子';
+-- The counts of the 西新宿対応 block start as C故障処理作業Inp.Clear() sets them.
+UPDATE [DB12_西新宿対応] SET [普通作業員] = '1', [交通誘導員] = '2', [ライトバン] = '1';

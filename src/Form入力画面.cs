@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.ComponentModel;
 using System.Data.OleDb;
 using System.Drawing;
 using System.IO;
@@ -27,6 +28,8 @@ namespace 故障処理作業 {
         private System.Windows.Forms.Button bt処理票;
         private System.Windows.Forms.Button bt時間管理表;
         private System.Windows.Forms.Button bt写真帳;
+        private System.Windows.Forms.Button bt西新宿対応;
+        private System.Windows.Forms.Button btメール;
         private System.Windows.Forms.Label lb工事名;
         private System.Windows.Forms.TabControl tab;
         private System.Windows.Forms.TabPage tp時間計算結果;
@@ -135,6 +138,45 @@ namespace 故障処理作業 {
             }
         }
 
+        /// <summary>
+        /// 西新宿対応: 入力を調べ、昼夜の時間から 完了届 の行を作り、処理票・作業内訳書・写真帳と
+        /// 添付ファイル (K, T) を工事フォルダに書く。入力に誤りがあればそのメッセージだけを出す。
+        /// </summary>
+        public void 西新宿対応() {
+            書戻し();
+            C故障処理作業Inp inp = App.dt.ks.inp;
+            var 検査 = 西新宿対応Service.ValidateDateTime(inp.出動指示_年_西新宿対応, inp.出動指示_月_西新宿対応, inp.出動指示_日_西新宿対応,
+                inp.出動指示_時_西新宿対応, inp.出動指示_分_西新宿対応, inp.完了報告_時_西新宿対応, inp.完了報告_分_西新宿対応, inp.出動形態_西新宿対応);
+            if (!検査.isValid) {
+                sb.MsgStop(検査.message, "西新宿対応");
+                return;
+            }
+            DateTime 開始 = 西新宿対応Service.ConvertFromReiwaStrings(inp.出動指示_年_西新宿対応, inp.出動指示_月_西新宿対応, inp.出動指示_日_西新宿対応,
+                inp.出動指示_時_西新宿対応, inp.出動指示_分_西新宿対応);
+            TimeSpan 終了 = 西新宿対応Service.ParseToTimeSpan(inp.完了報告_時_西新宿対応, inp.完了報告_分_西新宿対応);
+            var 時間 = 西新宿対応Service.CalculateWorkHours(開始, 終了);
+            new 西新宿対応Service().内訳書データ作成(時間, inp);
+            表示();
+
+            if (App.保存フォルダパス == "") {
+                sb.MsgStop("データフォルダが存在しません。データを開くもしくは保存してから出力してください。", "故障処理作業");
+                return;
+            }
+            西新宿対応処理表Service 出力 = new 西新宿対応処理表Service();
+            Win32Exception 開けない = null;
+            // Export が App.合計 と App.消費税 を決め、K の添付ファイルがそれを書くので、Export が先。
+            foreach (Action 帳票 in new Action[] { () => 出力.Export(時間), () => 出力.Export内訳書(時間), 出力.Export写真帳 }) {
+                try {
+                    帳票();
+                } catch (Win32Exception ex) {
+                    開けない = ex;
+                }
+            }
+            出力.Export添付ファイル();
+            出力.Export添付ファイルT();
+            if (開けない != null) throw 開けない;
+        }
+
         private bool フォルダ作成(string 名前) {
             string 開いている工事 = App.保存フォルダパス;
             App.保存フォルダパス = App.m_dataDir + "\\" + 名前;
@@ -203,6 +245,16 @@ namespace 故障処理作業 {
         private void bt時間計算_Click(object sender, EventArgs e) { 実行(時間計算); }
         private void bt時間計算_班外_Click(object sender, EventArgs e) { 実行(時間計算_班外); }
         private void bt帳票_Click(object sender, EventArgs e) { 実行(() => 帳票(((Button)sender).Text)); }
+        private void bt西新宿対応_Click(object sender, EventArgs e) { 実行(西新宿対応); }
+
+        private void btメール_Click(object sender, EventArgs e) {
+            実行(() => {
+                書戻し();
+                using (Form添付ファイル作成 frm = new Form添付ファイル作成(App.dt.ks.inp)) {
+                    frm.ShowDialog(this);
+                }
+            });
+        }
 
         /// <summary>工事名を聞く。取消なら null。</summary>
         private string 名前入力(string 題) {
@@ -376,6 +428,8 @@ namespace 故障処理作業 {
             this.bt処理票 = ボタン作成("bt処理票", "処理票", this.bt帳票_Click);
             this.bt時間管理表 = ボタン作成("bt時間管理表", "時間管理表", this.bt帳票_Click);
             this.bt写真帳 = ボタン作成("bt写真帳", "写真帳", this.bt帳票_Click);
+            this.bt西新宿対応 = ボタン作成("bt西新宿対応", "西新宿対応", this.bt西新宿対応_Click);
+            this.btメール = ボタン作成("btメール", "メール", this.btメール_Click);
             this.lb工事名 = new System.Windows.Forms.Label();
             this.tab = new System.Windows.Forms.TabControl();
             this.tp時間計算結果 = new System.Windows.Forms.TabPage();
@@ -393,7 +447,7 @@ namespace 故障処理作業 {
             this.pnlボタン.Name = "pnlボタン";
             this.pnlボタン.Controls.AddRange(new System.Windows.Forms.Control[] {
                 this.bt新規, this.bt開く, this.bt保存, this.btクリア, this.bt初期値, this.bt時間計算, this.bt時間計算_班外,
-                this.bt作業内訳書, this.bt処理票, this.bt時間管理表, this.bt写真帳, this.lb工事名 });
+                this.bt作業内訳書, this.bt処理票, this.bt時間管理表, this.bt写真帳, this.bt西新宿対応, this.btメール, this.lb工事名 });
             this.lb工事名.AutoSize = true;
             this.lb工事名.Margin = new System.Windows.Forms.Padding(12, 8, 3, 0);
             this.lb工事名.Name = "lb工事名";

@@ -674,15 +674,15 @@ namespace 故障処理作業.Service
 			return false;
 		}
 		/// <summary>
-		/// Parts that will not parse become 1. A date that still will not parse yields
-		/// "0001/01/01".
+		/// Takes a Reiwa year (令和元年 = 2019), as 曜日の取得 does. Parts that will not parse become 1. A
+		/// date that still will not parse yields "0001/01/01".
 		/// </summary>
 		private string 出動指示日(string 出動指示_年_西新宿対応, string 出動指示_月_西新宿対応, string 出動指示_日_西新宿対応)
 		{
 			int 出動指示_年_西新宿対応_ = int.TryParse(出動指示_年_西新宿対応, out int result1) ? result1 : 1;
 			int 出動指示_月_西新宿対応_ = int.TryParse(出動指示_月_西新宿対応, out int result2) ? result2 : 1;
 			int 出動指示_日_西新宿対応_ = int.TryParse(出動指示_日_西新宿対応, out int result3) ? result3 : 1;
-			string dateStr = $"{出動指示_年_西新宿対応_}/{出動指示_月_西新宿対応_}/{出動指示_日_西新宿対応_}";
+			string dateStr = $"{出動指示_年_西新宿対応_ + 2018}/{出動指示_月_西新宿対応_}/{出動指示_日_西新宿対応_}";
 			if (DateTime.TryParse(dateStr, out var result))
 				return result.ToString($"yyyy/MM/dd");
 			return $"0001/01/01";

@@ -35,6 +35,8 @@ namespace 故障処理作業 {
         private System.Windows.Forms.TabPage tp時間計算結果;
         internal System.Windows.Forms.DataGridView dgv入力;
         internal System.Windows.Forms.DataGridView dgv完了届;
+        internal System.Windows.Forms.DataGridView dgv依頼者;
+        internal System.Windows.Forms.DataGridView dgv現場責任者;
         private System.Windows.Forms.TextBox tx時間計算結果1;
         private System.Windows.Forms.TextBox tx時間計算結果2;
         private System.Windows.Forms.TextBox tx時間計算結果3;
@@ -86,6 +88,8 @@ namespace 故障処理作業 {
             new DataPatch().Do();
             new Cbatch().Batch実行(App.m_DB_工事);
             App.dt.Read(App.m_DB_工事);
+            App.dt.Read_ir();
+            App.dt.Read_gbs();
             表示();
         }
 
@@ -177,6 +181,46 @@ namespace 故障処理作業 {
             if (開けない != null) throw 開けない;
         }
 
+        /// <summary>選んだ依頼者を工事の依頼者 1, 2 と連絡先にする。</summary>
+        public void 依頼者選択() {
+            書戻し();
+            int row = sb.SelectRowIndex(dgv依頼者);
+            if (row < 0) return;
+            C依頼者 c = App.dt.ks.inp.ir.C依頼者list[row];
+            App.dt.ks.inp.依頼者1_手入力 = c.依頼者1_手入力;
+            App.dt.ks.inp.依頼者2_手入力 = c.依頼者2_手入力;
+            App.dt.ks.inp.依頼者連絡先_手入力 = c.依頼者連絡先_手入力;
+            表示();
+        }
+
+        /// <summary>選んだ現場責任者を工事の現場責任者名にする。</summary>
+        public void 現場責任者選択() {
+            書戻し();
+            int row = sb.SelectRowIndex(dgv現場責任者);
+            if (row < 0) return;
+            App.dt.ks.inp.現場責任者名_手入力 = App.dt.ks.inp.gbs.C現場責任者list[row].現場責任者_手入力;
+            表示();
+        }
+
+        /// <summary>選んだ行 (App.選択row = CODE) を 呼出データ に書いて一覧を読み直す。選んでいなければ何もしない。</summary>
+        public void 依頼者登録() {
+            書戻し();
+            App.選択row = sb.SelectRowIndex(dgv依頼者);
+            if (App.選択row < 0) return;
+            書込(App.m_Table_Def_呼出, (con, trn) => App.dt.ks.C故障処理作業DB.UPDATE_SQL_INF1(App.dt.ks.inp, con, trn));
+            App.dt.Read_ir();
+            表示();
+        }
+
+        public void 現場責任者登録() {
+            書戻し();
+            App.選択row = sb.SelectRowIndex(dgv現場責任者);
+            if (App.選択row < 0) return;
+            書込(App.m_Table_Def_呼出, (con, trn) => App.dt.ks.C故障処理作業DB.UPDATE_SQL_INF2(App.dt.ks.inp, con, trn));
+            App.dt.Read_gbs();
+            表示();
+        }
+
         private bool フォルダ作成(string 名前) {
             string 開いている工事 = App.保存フォルダパス;
             App.保存フォルダパス = App.m_dataDir + "\\" + 名前;
@@ -246,6 +290,10 @@ namespace 故障処理作業 {
         private void bt時間計算_班外_Click(object sender, EventArgs e) { 実行(時間計算_班外); }
         private void bt帳票_Click(object sender, EventArgs e) { 実行(() => 帳票(((Button)sender).Text)); }
         private void bt西新宿対応_Click(object sender, EventArgs e) { 実行(西新宿対応); }
+        private void bt依頼者選択_Click(object sender, EventArgs e) { 実行(依頼者選択); }
+        private void bt依頼者登録_Click(object sender, EventArgs e) { 実行(依頼者登録); }
+        private void bt現場責任者選択_Click(object sender, EventArgs e) { 実行(現場責任者選択); }
+        private void bt現場責任者登録_Click(object sender, EventArgs e) { 実行(現場責任者登録); }
 
         private void btメール_Click(object sender, EventArgs e) {
             実行(() => {
@@ -361,6 +409,8 @@ namespace 故障処理作業 {
                 一覧表示(dgvリスト[i], リスト(data), 件数(data));
             }
             一覧表示(dgv完了届, App.dt.ks.ku.C完了届list, int.MaxValue);
+            一覧表示(dgv依頼者, inp.ir.C依頼者list, 件数(inp.ir));
+            一覧表示(dgv現場責任者, inp.gbs.C現場責任者list, 件数(inp.gbs));
             lb工事名.Text = App.保存フォルダパス == "" ? "(工事フォルダなし)" : App.工事名 + "  " + App.保存フォルダパス;
         }
 
@@ -384,6 +434,8 @@ namespace 故障処理作業 {
                 ku.C完了届listAdd();
                 for (int c = 0; c < fs.Length; c++) 設定(fs[c], ku.C完了届list[ku.C完了届list.Count - 1], row.Cells[c]);
             }
+            一覧書戻し(dgv依頼者, inp.ir.C依頼者list);
+            一覧書戻し(dgv現場責任者, inp.gbs.C現場責任者list);
         }
 
         private void 結果表示() {
@@ -435,6 +487,8 @@ namespace 故障処理作業 {
             this.tp時間計算結果 = new System.Windows.Forms.TabPage();
             this.dgv入力 = 表作成("dgv入力");
             this.dgv完了届 = 表作成("dgv完了届");
+            this.dgv依頼者 = 表作成("dgv依頼者");
+            this.dgv現場責任者 = 表作成("dgv現場責任者");
             this.tx時間計算結果1 = new System.Windows.Forms.TextBox();
             this.tx時間計算結果2 = new System.Windows.Forms.TextBox();
             this.tx時間計算結果3 = new System.Windows.Forms.TextBox();
@@ -461,6 +515,8 @@ namespace 故障処理作業 {
             this.dgv完了届.AllowUserToAddRows = true;
             this.dgv完了届.AllowUserToDeleteRows = true;
             列作成(this.dgv完了届, typeof(C完了届));
+            列作成(this.dgv依頼者, typeof(C依頼者));
+            列作成(this.dgv現場責任者, typeof(C現場責任者));
 
             this.tab.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tab.Multiline = true;
@@ -471,6 +527,8 @@ namespace 故障処理作業 {
                 this.tab.TabPages.Add(頁(リスト一覧[i, 0], this.dgvリスト[i]));
             }
             this.tab.TabPages.Add(頁("完了届", this.dgv完了届));
+            this.tab.TabPages.Add(呼出頁("依頼者", this.dgv依頼者, this.bt依頼者選択_Click, this.bt依頼者登録_Click));
+            this.tab.TabPages.Add(呼出頁("現場責任者", this.dgv現場責任者, this.bt現場責任者選択_Click, this.bt現場責任者登録_Click));
 
             this.tp時間計算結果.Name = "tp時間計算結果";
             this.tp時間計算結果.Text = "時間計算結果";
@@ -502,6 +560,22 @@ namespace 故障処理作業 {
             this.tab.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
+        }
+
+        /// <summary>呼出データの一覧に 選択 と 登録 のボタンを付けた頁。</summary>
+        private static TabPage 呼出頁(string text, DataGridView dgv, EventHandler 選択, EventHandler 登録) {
+            FlowLayoutPanel pnl = new FlowLayoutPanel();
+            pnl.Dock = DockStyle.Top;
+            pnl.AutoSize = true;
+            pnl.Name = "pnl" + text;
+            Label lb = new Label();
+            lb.AutoSize = true;
+            lb.Margin = new Padding(12, 8, 3, 0);
+            lb.Text = "行見出しをクリックして行を選んでください";
+            pnl.Controls.AddRange(new Control[] { ボタン作成("bt" + text + "選択", "選択", 選択), ボタン作成("bt" + text + "登録", "登録", 登録), lb });
+            TabPage tp = 頁(text, dgv);
+            tp.Controls.Add(pnl);
+            return tp;
         }
 
         private static TabPage 頁(string text, Control c) {

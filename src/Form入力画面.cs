@@ -282,7 +282,8 @@ namespace 故障処理作業 {
             });
         }
 
-        private void Form入力画面_Load(object sender, EventArgs e) { 実行(表示); }
+        /// <summary>工事を開く前も、全リストのある空の入力から始める (保存すれば工事名を聞く)。</summary>
+        private void Form入力画面_Load(object sender, EventArgs e) { 実行(クリア); }
         private void bt保存_Click(object sender, EventArgs e) { 実行(保存); }
         private void btクリア_Click(object sender, EventArgs e) { 実行(クリア); }
         private void bt初期値_Click(object sender, EventArgs e) { 実行(初期値); }

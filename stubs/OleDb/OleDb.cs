@@ -21,11 +21,6 @@ namespace System.Data.OleDb
         public static readonly Guid Columns = new Guid("c8b52214-5cf3-11ce-ade5-00aa0044773d");
     }
 
-    public class OleDbException : Exception
-    {
-        public OleDbException(string message, Exception inner) : base(message, inner) { }
-    }
-
     public sealed class OleDbConnection : IDisposable
     {
         internal SqliteConnection sqlite;
@@ -44,7 +39,7 @@ namespace System.Data.OleDb
             string path = DataSource(ConnectionString);
             if (!File.Exists(path))
             {
-                throw new OleDbException("ファイル '" + path + "' が見つかりません。", new FileNotFoundException(null, path));
+                throw new FileNotFoundException("ファイル '" + path + "' が見つかりません。", path);
             }
             Close();
             sqlite = new SqliteConnection("Data Source=" + path + ";Version=3;FailIfMissing=True");
@@ -165,7 +160,7 @@ namespace System.Data.OleDb
         }
     }
 
-    public sealed class OleDbTransaction : IDisposable
+    public sealed class OleDbTransaction
     {
         internal readonly SqliteTransaction sqlite;
 
@@ -177,8 +172,6 @@ namespace System.Data.OleDb
         public void Commit() { sqlite.Commit(); }
 
         public void Rollback() { sqlite.Rollback(); }
-
-        public void Dispose() { sqlite.Dispose(); }
     }
 
     public sealed class OleDbParameterCollection
@@ -240,16 +233,10 @@ namespace System.Data.OleDb
                 cm.Transaction = transaction.sqlite;
             }
             cm.CommandTimeout = CommandTimeout;
-            // Jet binds parameters by position; '?' placeholders take them in order, named ones by name.
+            // The program names each parameter once (@p0, @CODE, …), so binding by name keeps Jet's order.
             foreach (KeyValuePair<string, object> p in Parameters.items)
             {
-                SqliteParameter sp = cm.CreateParameter();
-                if (sql.Contains(p.Key))
-                {
-                    sp.ParameterName = p.Key;
-                }
-                sp.Value = p.Value ?? DBNull.Value;
-                cm.Parameters.Add(sp);
+                cm.Parameters.AddWithValue(p.Key, p.Value ?? DBNull.Value);
             }
             return cm;
         }

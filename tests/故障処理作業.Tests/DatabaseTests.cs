@@ -56,6 +56,8 @@ namespace 故障処理作業.Tests
             inp.作業番号_手入力 = "O'Brien-1";
             inp.作業区分_深夜間_FLG = true;
             inp.出動タイプ_code = 2;
+            inp.待機班_出動指示_年_手入力 = "6";
+            inp.待機班_出動指示_月_手入力 = "2";
             inp.ts.C待機班外出動車両list[29].単価計算用_手入力 = "2T";
             inp.k1.C工事内容_1班list[4].待機状況_code = 2;
             inp.k1.C工事内容_1班list[4].開始時刻_手入力 = "9:00";
@@ -101,6 +103,7 @@ namespace 故障処理作業.Tests
             Assert.Equal("新宿", 使用単価.Rows[0]["出張所"]);
             Assert.Equal("2.5 × 3", 使用単価.Rows[0]["数量"]);
             Assert.Equal("O'Brien-1", 使用単価.Rows[0]["作業番号"]);
+            Assert.Equal("R7", 使用単価.Rows[0]["年度"]);
         }
 
         [Fact]

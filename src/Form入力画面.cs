@@ -321,6 +321,7 @@ namespace 故障処理作業 {
                 ok.DialogResult = DialogResult.OK;
                 cancel.SetBounds(273, 40, 75, 23);
                 cancel.Text = "キャンセル";
+                cancel.AutoSize = true;
                 cancel.DialogResult = DialogResult.Cancel;
                 dlg.Controls.AddRange(new Control[] { tx, ok, cancel });
                 dlg.AcceptButton = ok;
@@ -379,10 +380,18 @@ namespace 故障処理作業 {
         private static void 一覧表示(DataGridView dgv, IList list, int 行数) {
             Type 型 = list.GetType().GetGenericArguments()[0];
             if (dgv.Columns.Count == 0) 列作成(dgv, 型);
+            // 表は表示し直すので編集中の値は捨て、今のセルから離れてから行を消す。新しい行を編集したまま Clear すると、
+            // Mono はその中で新しい行を作り、消し残した行の番号が狂って次の Clear で例外になる。
+            dgv.CancelEdit();
+            dgv.CurrentCell = null;
             dgv.Rows.Clear();
             FieldInfo[] fs = 項目(型);
             for (int i = 0; i < 行数 && i < list.Count; i++) {
-                dgv.Rows.Add(fs.Select(f => 値(f, list[i])).ToArray());
+                // 値を入れた行を加える。Mono は最初の行が加わった所でその最初のセルを編集に入れる (EditOnEnter) ので、
+                // Rows.Add(values) では値より先にエディタが "" を持ち、次の EndEdit がそれを書き戻す (数値の列では失敗する)。
+                DataGridViewRow row = new DataGridViewRow();
+                row.CreateCells(dgv, fs.Select(f => 値(f, list[i])).ToArray());
+                dgv.Rows.Add(row);
             }
         }
 

@@ -124,6 +124,42 @@ namespace 故障処理作業.Tests
         }
 
         [Fact]
+        public void 完了届の新しい行にいても表示でき_表示し直しても一覧の最初のセルは残る()
+        {
+            画面.Show();
+            画面.新規(名前);
+            TabControl tab = 画面.Controls.Find("tab", true).OfType<TabControl>().Single();
+            foreach (string 頁 in new[] { "工事内容1班", "依頼者", "完了届" })
+            {
+                tab.SelectedTab = tab.TabPages["tp" + 頁];
+                Application.DoEvents();
+            }
+            DataGridView 完了届 = 画面.dgv完了届;
+            完了届.CurrentCell = 完了届.Rows[完了届.NewRowIndex].Cells[0];
+            完了届.BeginEdit(true);
+
+            画面.表示();
+            画面.書戻し();
+            画面.表示();
+
+            Assert.Empty(App.dt.ks.ku.C完了届list);
+
+            App.dt.ks.ku.C完了届listAdd();
+            App.dt.ks.ku.C完了届list[0].名称_手入力 = "Senjo";
+            App.dt.ks.inp.ir.C依頼者list[0].依頼者1_手入力 = "Sato";
+            App.dt.ks.inp.k1.C工事内容_1班list[0].待機状況_code = 2;
+            画面.表示();
+            画面.書戻し();
+            画面.表示();
+            画面.書戻し();
+            画面.表示();
+
+            Assert.Equal("Senjo", App.dt.ks.ku.C完了届list[0].名称_手入力);
+            Assert.Equal("Sato", App.dt.ks.inp.ir.C依頼者list[0].依頼者1_手入力);
+            Assert.Equal(2, App.dt.ks.inp.k1.C工事内容_1班list[0].待機状況_code);
+        }
+
+        [Fact]
         public void 時間計算は説明を並べて表示し_出動時刻が空なら何も変えない()
         {
             値("待機班_出動指示_年_手入力").Value = "7";

@@ -90,7 +90,28 @@ namespace 故障処理作業 {
             App.dt.Read(App.m_DB_工事);
             App.dt.Read_ir();
             App.dt.Read_gbs();
+            完了届読込();
             表示();
+        }
+
+        /// <summary>開いた工事の 使用単価 を ID 順に 完了届 に読む。[数量] は表示用 ("2 × 3") なので [数量1] と [数量2] を使う。</summary>
+        private void 完了届読込() {
+            C内訳書Data ku = App.dt.ks.ku;
+            ku.C完了届list.Clear();
+            foreach (System.Data.DataRow r in new C故障処理作業DB().Get故障処理作業入力データ("使用単価", App.m_DB_使用単価).Rows) {
+                ku.C完了届listAdd();
+                C完了届 k = ku.C完了届list[ku.C完了届list.Count - 1];
+                k.名称_手入力 = sb.GetS(r, "名称");
+                k.形状_手入力 = sb.GetS(r, "形状");
+                k.単位_手入力 = sb.GetS(r, "単位");
+                k.数量_手入力 = sb.GetS(r, "数量1");
+                k.人数_手入力 = sb.GetS(r, "数量2");
+                k.単価_手入力 = sb.GetS(r, "単価");
+                k.金額_手入力 = sb.GetS(r, "金額");
+                k.施工区分_手入力 = sb.GetS(r, "施工区分");
+                k.単価番号_手入力 = sb.GetS(r, "単価コード");
+                k.メンテコード = sb.GetS(r, "メンテコード");
+            }
         }
 
         /// <summary>工事フォルダが無ければ (クリアの後) 名前を聞いて作り、工事と使用単価をそれぞれのトランザクションで書く。</summary>
@@ -109,6 +130,7 @@ namespace 故障処理作業 {
         public void クリア() {
             書戻し();
             App.dt.ks.inp.Clear();
+            App.dt.ks.ku.C完了届list.Clear();
             表示();
         }
 

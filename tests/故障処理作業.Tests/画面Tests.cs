@@ -24,8 +24,7 @@ namespace 故障処理作業.Tests
         public void Dispose()
         {
             画面.Dispose();
-            string dir = App.m_dataDir.Replace('\\', '/') + "/" + 名前;
-            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            foreach (string dir in Directory.GetDirectories(App.m_dataDir.Replace('\\', '/'), 名前 + "*")) Directory.Delete(dir, true);
         }
 
         private DataGridViewCell 値(string 項目)
@@ -93,12 +92,41 @@ namespace 故障処理作業.Tests
                 Assert.Equal(3, k2.Rows[5].Cells["待機状況_code"].Value);
                 Assert.Equal("2.0", App.dt.ks.inp.th.C自由入力待機班list[10].深夜間精算値_手入力);
             }
-            var 使用単価 = new ClassMdb();
-            使用単価.Connect(フォルダ + "\\DB_故障処理使用単価.mdb", -1);
-            var rows = 使用単価.ExecuteSql("SELECT * FROM 使用単価", -1).Rows;
-            使用単価.Disconnect();
+            var rows = 使用単価(フォルダ);
             Assert.Single(rows);
             Assert.Equal("6000", rows[0]["金額"]);
+        }
+
+        [Fact]
+        public void 完了届は開くと使用単価から読み戻され_新規の工事には残らない()
+        {
+            画面.新規(名前);
+            string フォルダ = App.保存フォルダパス;
+            画面.dgv完了届.Rows.Add("Senjo", "D200", "m", "1", "15000", "15000", "");
+            画面.dgv完了届.Rows.Add("Kanro", "A", "人", "2", "15000", "90000", "3", "", "K-1", "M9");
+            画面.保存();
+
+            画面.新規(名前 + "b");
+            Assert.Equal(0, 画面.dgv完了届.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            画面.保存();
+            Assert.Equal(0, 使用単価(App.保存フォルダパス).Count);
+
+            画面.開く(フォルダ);
+            画面.保存();
+            C完了届 k = App.dt.ks.ku.C完了届list[1];
+            Assert.Equal(new[] { "Senjo", "Kanro" }, App.dt.ks.ku.C完了届list.Select(l => l.名称_手入力));
+            Assert.Equal(new[] { "2", "3", "90000", "K-1", "M9" }, new[] { k.数量_手入力, k.人数_手入力, k.金額_手入力, k.単価番号_手入力, k.メンテコード });
+            Assert.Equal("2", 画面.dgv完了届.Rows[1].Cells[3].Value);
+            Assert.Equal(new[] { "1", "2 × 3" }, 使用単価(フォルダ).Cast<System.Data.DataRow>().Select(r => r["数量"]));
+        }
+
+        private static System.Data.DataRowCollection 使用単価(string フォルダ)
+        {
+            var db = new ClassMdb();
+            db.Connect(フォルダ + "\\DB_故障処理使用単価.mdb", -1);
+            var rows = db.ExecuteSql("SELECT * FROM 使用単価 ORDER BY ID", -1).Rows;
+            db.Disconnect();
+            return rows;
         }
 
         [Fact]
@@ -108,8 +136,11 @@ namespace 故障処理作業.Tests
             値("作業番号_手入力").Value = "A-77";
             値("施工会社_手入力").Value = "別会社";
             一覧("dgvk1").Rows[0].Cells["備考1_手入力"].Value = "メモ";
+            画面.dgv完了届.Rows.Add("Senjo", "D200", "m", "1", "15000", "15000", "");
 
             画面.クリア();
+
+            Assert.Empty(App.dt.ks.ku.C完了届list);
 
             Assert.Equal("", 値("作業番号_手入力").Value);
             Assert.Equal("", 値("施工会社_手入力").Value);

@@ -122,12 +122,13 @@ public class CExOut
                 {
                     // When the row count is an exact multiple of 23, the total goes in Y29 of the
                     // next numbered sheet, which holds no rows. For 46 rows, sheets 1 and 2 are
-                    // full and the total lands on sheet 3.
+                    // full and the total lands on sheet 3. For 92 rows the template has no sheet 5,
+                    // so a blank copy of the template's sheet 1 is added for it.
                     if (合計 % 23 == 0)
                     {
                         PctSheetNm = "作業内訳書" + (i + 1).ToString();
 
-                        pctSheet = xl.Workbook.Worksheets[PctSheetNm];
+                        pctSheet = xl.Workbook.Worksheets[PctSheetNm] ?? xl.Workbook.Worksheets.Add(PctSheetNm, new ExcelPackage(fi).Workbook.Worksheets["作業内訳書1"]);
                         pctSheet.Cells["Y29"].Value = pct;
                     }
                     else
@@ -676,10 +677,13 @@ public class CExOut
                 {
                     完了報告時間 = 完了報告時間 + new TimeSpan(24, 0, 0);
                 }
+                if (出動指示時間 > 現場到着時間)
+                {
+                    現場到着時間 = 現場到着時間 + new TimeSpan(24, 0, 0);
+                }
 
-                // Work time is measured from arrival. The arrival time is not shifted past
-                // midnight, so an arrival after midnight with a completion after midnight still
-                // gives the right difference only when the completion was shifted too.
+                // Work time is measured from arrival; an arrival after midnight is shifted by a
+                // day like the completion.
                 作業所要時間 = 完了報告時間 - 現場到着時間;
                 出動報告から作業完了までの時間 = 完了報告時間 - 出動指示時間;
 
@@ -1266,13 +1270,15 @@ public class CExOut
 
 
     /// <summary>
-    /// Sets App.施工地域名称 from the ward code 1 to 23. Any other code leaves the previous name in
-    /// place.
+    /// Sets App.施工地域名称 from the ward code 1 to 23. Any other code clears it.
     /// </summary>
     public void 東京都区呼出(int 東京都区CODE)
     {
         switch (東京都区CODE)
         {
+            default:
+                App.施工地域名称 = "";
+                break;
             case 1:
                 App.施工地域名称 = "千代田";
                 break;
@@ -1604,10 +1610,10 @@ public class CExOut
                 出動車両班外名称_添付 = "4t ダンプ(補助)";
                 break;
             case 26:
-                出動車両班外名称_添付 = "4t 揚泥車";
+                出動車両班外名称_添付 = "4t 揚泥車(補助)";
                 break;
             case 27:
-                出動車両班外名称_添付 = "4t 給水車";
+                出動車両班外名称_添付 = "4t 給水車(補助)";
                 break;
             case 28:
                 出動車両班外名称_添付 = "2t ｸﾚｰﾝ付ﾄﾗｯｸ(補助)";

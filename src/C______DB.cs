@@ -995,8 +995,8 @@ public class C故障処理作業DB
 
         //SQL作成
         Sql = "UPDATE 使用単価 SET ";
-        // 年度 is placed here without quotes, unlike the INSERT, which quotes it.
-        Sql = Sql + ",[年度] = " + 年度;
+        // 年度 is quoted as in the INSERT.
+        Sql = Sql + "[年度] = '" + 年度 + "'";
         Sql = Sql + ",[出張所] = '" + App.施工地域名称 + "'";
         Sql = Sql + ",[作業番号] = '" + Esc(inp.作業番号_手入力) + "'";
         Sql = Sql + ",[保存日時] = '" + t_temp + "'";
@@ -1136,11 +1136,12 @@ public class C故障処理作業DB
     /// </summary>
     public void 東京都区呼出(int 東京都区CODE)
     {
-        // Codes 1 to 23 map to ward names. Any other code, including 0, hits default and leaves
-        // App.施工地域名称 at whatever value it held before, possibly from an earlier job.
+        // Codes 1 to 23 map to ward names. Any other code, including 0, hits default and clears
+        // App.施工地域名称, so no name is left from an earlier job.
         switch (東京都区CODE)
         {
             default:
+                App.施工地域名称 = "";
                 break;
             case 1:
                 App.施工地域名称 = "千代田";

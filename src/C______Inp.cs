@@ -869,6 +869,7 @@ public class C故障処理作業Inp
         this.西新宿対応_FLG = false;
         this.作業番号_西新宿対応 = string.Empty;
         this.作業通報番号_西新宿対応 = string.Empty;
+        this.仮番号_西新宿対応 = string.Empty;
         this.作業区分_昼_西新宿対応 = false;
         this.作業区分_夜_西新宿対応 = false;
         this.出動指示_年_西新宿対応 = string.Empty;
@@ -881,6 +882,8 @@ public class C故障処理作業Inp
         this.出動形態_西新宿対応 = 0;
         this.施工会社_西新宿対応 = string.Empty;
         this.現場責任者名_西新宿対応 = string.Empty;
+        this.代表取締役名_西新宿対応 = string.Empty;
+        this.代表理事名_西新宿対応 = string.Empty;
         // These three are reset to fixed counts rather than to blanks: 1, 2 and 1.
         this.普通作業員_西新宿対応 = "1";
         this.交通誘導員_西新宿対応 = "2";

@@ -265,8 +265,8 @@ class ClassMdb
 	//-------------------------
 	~ClassMdb()
 	{
-		//DB切断
-		Disconnect();
+		//DB切断 (the finalizer thread must not throw)
+		try { Disconnect(); } catch (Exception) { }
 	}
 
 }

@@ -83,11 +83,28 @@ namespace 故障処理作業.Tests
             Assert.Equal(10.0, wb.Worksheets["作業内訳書1"].Cells["Y29"].Value);
             Assert.Equal(1480.0, wb.Worksheets["作業内訳書2"].Cells["Y29"].Value);
             Assert.Null(wb.Worksheets["作業内訳書3"]);
+
+            // 92 行 (4 頁いっぱい) の合計は、ひな形に無い 5 頁目に書く。
+            for (int i = 23; i < 92; i++)
+            {
+                App.dt.ks.ku.C完了届listAdd();
+                App.dt.ks.ku.C完了届list[i].金額_手入力 = "10";
+            }
+            画面.表示();
+            wb = 出力("作業内訳書", "01作業内訳書.xlsx");
+            Assert.Equal(10.0, wb.Worksheets["作業内訳書4"].Cells["Y29"].Value);
+            Assert.Equal(2170.0, wb.Worksheets["作業内訳書5"].Cells["Y29"].Value);
         }
 
         [Fact]
         public void 処理票は出張所の区名と選んだ項目の楕円だけを残す()
         {
+            // 23:00 出動、0:30 到着、2:00 完了: 作業時間は 1:30。
+            App.dt.ks.inp.待機班_出動報告時間_時_手入力 = "23";
+            App.dt.ks.inp.待機班_現場到着時間_時_手入力 = "0";
+            App.dt.ks.inp.待機班_現場到着時間_分_手入力 = "30";
+            App.dt.ks.inp.待機班_完了報告時間_時_手入力 = "2";
+            画面.表示();
             ExcelWorkbook wb = 出力("処理票", "02故障等処理作業処理票.xlsx");
             var ws = wb.Worksheets["処理票1_1"];
             Assert.Equal("港", ws.Cells["B9"].Value);
@@ -96,6 +113,7 @@ namespace 故障処理作業.Tests
             Assert.Equal("8", ws.Cells["R10"].Value);
             Assert.Equal("①", ws.Cells["D14"].Value);
             Assert.Equal("2t高圧洗浄車のみ", ws.Cells["F21"].Value);
+            Assert.Equal(new TimeSpan(1, 30, 0), TimeSpan.FromDays((double)ws.Cells["Z24"].Value));
             Assert.Equal(1280.0, ws.Cells["AD49"].Value);
             Assert.Equal(128.0, ws.Cells["AD50"].Value);
             Assert.Equal(1408.0, ws.Cells["AD51"].Value);

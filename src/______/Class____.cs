@@ -113,11 +113,13 @@ namespace 故障処理作業
             bool flg_出動指示_日 = int.TryParse(inp.待機班_出動指示_日_手入力, out 出動報告時間_日);
 
 
-            // Only the hours are range-checked here. A dispatch and completion time on the same
-            // date is assumed, and the roll-over to the next day is handled further down.
+            // The hours, minutes and the date are range-checked here. A dispatch and completion time
+            // on the same date is assumed, and the roll-over to the next day is handled further down.
             if (flg_出動報告時間_時 == false || flg_出動報告時間_分 == false || flg_完了報告時間_時 == false || flg_完了報告時間_分 == false 
                 || flg_出動指示_年 == false || flg_出動指示_月 == false || flg_出動指示_日 == false
-                || 出動報告時間_時 > 23 || 完了報告時間_時 > 23)
+                || 出動報告時間_時 > 23 || 完了報告時間_時 > 23 || 出動報告時間_時 < 0 || 完了報告時間_時 < 0
+                || 出動報告時間_分 < 0 || 出動報告時間_分 > 59 || 完了報告時間_分 < 0 || 完了報告時間_分 > 59
+                || 出動報告時間_月 < 1 || 出動報告時間_月 > 12 || 出動報告時間_日 < 1 || 出動報告時間_日 > DateTime.DaysInMonth(出動報告時間_年 + 2018, 出動報告時間_月))
             {
                 return;
             }
@@ -195,7 +197,7 @@ namespace 故障処理作業
 
 
             //時刻のシフト　24時超え時間入力に対応
-            if (出動報告時間.TimeOfDay < new TimeSpan(8, 30, 0)) { 区切時刻2 = 区切時刻2.AddDays(-1); }
+            if (出動報告時間.TimeOfDay < new TimeSpan(8, 30, 0)) { 区切時刻1 = 区切時刻1.AddDays(-1); 区切時刻2 = 区切時刻2.AddDays(-1); }
             // Completion at or before dispatch is read as crossing midnight. Example: 22:00 to
             // 02:00 becomes 02:00 the next day, which is 4 hours. Equal times therefore count as
             // 24 hours, not zero.
@@ -212,9 +214,9 @@ namespace 故障処理作業
                     return;
                 }
             }
-            // The weekday-night check rejects only a dispatch that is both before 17:15 and at or
-            // after the shifted 8:30, which is a daytime start.
-            if (inp.出動タイプ_code == 1 && (出動報告時間 < 区切時刻1 && 出動報告時間 >= 区切時刻2))
+            // The weekday-night check rejects a dispatch that is both before 17:15 and at or after
+            // 8:30 of the dispatch day, which is a daytime start.
+            if (inp.出動タイプ_code == 1 && (出動報告時間 < 区切時刻1 && 出動報告時間 >= 区切時刻2.AddDays(-1)))
             {
                 App.時間計算結果1[(int)App.結果表示FLAG.Num1] = "平日昼に切り替えてください" + "\n";
                 return;
@@ -228,8 +230,7 @@ namespace 故障処理作業
                 出動時間_double = F_NonyushiryouKakunin.時間丸め(出動時間_timeSpan.TotalMinutes);
 
 
-                // A negative net time only swaps the formula text for a message. The quantity
-                // fields below are still written in that case.
+                // A negative net time swaps the formula text for a message and writes no quantity.
                 if (出動時間_timeSpan.TotalMinutes >= 0)
                 {
                     ////出動時間計算文字列
@@ -253,6 +254,7 @@ namespace 故障処理作業
                 else
                 {
                     App.時間計算結果1[(int)App.結果表示FLAG.Num1] = "出動時間がマイナスです。入力を見直してください";
+                    return;
                 }
 
                 昼夜1 = 0;
@@ -297,6 +299,7 @@ namespace 故障処理作業
                 else
                 {
                     App.時間計算結果1[(int)App.結果表示FLAG.Num1] = "出動時間がマイナスです。入力を見直してください";
+                    return;
                 }
 
                 昼夜1 = 1;
@@ -616,7 +619,8 @@ namespace 故障処理作業
                                 else
                                 {
                                     App.時間計算結果1[(int)App.結果表示FLAG.Num7] =
-                                    "出動時間(夜) = 出動時間(夜) + 調整時間 = " + $"{超勤時間_double:F1}" + "H + " + $"{調整時間_double:F1}" + "H" + "\n";
+                                    "出動時間(夜) = 出動時間(夜) + 調整時間 = " + $"{超勤時間_double:F1}" + "H + " + $"{調整時間_double:F1}" + "H = "
+                                    + $"{超勤時間_double + 調整時間_double:F1}" + "H" + "\n";
                                 }
 
                                 //出動時間記録
@@ -819,8 +823,8 @@ namespace 故障処理作業
                 //夜間
                 else if (昼夜計算フラグ == 1)
                 {
-                    // This zero value only feeds the first error check below. That check can never
-                    // fire, because this span is never negative.
+                    // This zero value is replaced below before it is read; the first error check tests
+                    // the night share.
                     出動時間_timeSpan = new TimeSpan(0, 0, 0, 0);
 
                     // In this branch 移動控除時間 is the night dispatch share, not travel.
@@ -943,7 +947,7 @@ namespace 故障処理作業
                         数量_交通誘導員1 = F_NonyushiryouKakunin.時間丸め(出動時間_timeSpan.TotalMinutes);
                         数量_交通誘導員2 = F_NonyushiryouKakunin.時間丸め(超勤時間_timeSpan.TotalMinutes);
                     }
-                    else if (出動時間_timeSpan.TotalMinutes < 0)
+                    else if (移動控除時間_timeSpan.TotalMinutes < 0)
                     {
                         App.時間計算結果1[(int)App.結果表示FLAG.Num1] = "出動時間(昼)がマイナスです。入力を見直してください";
                         return;

@@ -79,7 +79,9 @@ namespace 故障処理作業
 
             // The return happens before 時間計算結果List初期化, so a rejected input leaves the previous
             // explanation on screen.
-            if (flag時1 == false || flag分1 == false || flag時2 == false || flag分2 == false || flag年 == false || flag月 == false || flag日 == false)
+            if (flag時1 == false || flag分1 == false || flag時2 == false || flag分2 == false || flag年 == false || flag月 == false || flag日 == false
+                || 出動時 < 0 || 出動時 > 23 || 到着時 < 0 || 到着時 > 23 || 出動分 < 0 || 出動分 > 59 || 到着分 < 0 || 到着分 > 59
+                || 出動月 < 1 || 出動月 > 12 || 出動日 < 1 || 出動日 > DateTime.DaysInMonth(出動年 + 2018, 出動月))
             {
                 return;
             }
@@ -87,8 +89,7 @@ namespace 故障処理作業
             出動年 += 2018;
 
 
-            // TryParse checks only that each value is numeric. A month of 13, a day past month end
-            // or an hour of 24 makes this constructor throw ArgumentOutOfRangeException.
+            // The check above keeps the month, day, hours and minutes in range for these constructors.
             出動報告日時 = new DateTime(出動年, 出動月, 出動日, 出動時, 出動分, 0);
             DateTime 完了報告日時 = new DateTime(出動年, 出動月, 出動日, 到着時, 到着分, 0);
 
@@ -153,6 +154,7 @@ namespace 故障処理作業
                     else
                     {
                         App.時間計算結果1[1] = "出動時間がマイナスです。入力を見直してください";
+                        return;
                     }
 
                     昼夜1 = 0;
@@ -630,9 +632,9 @@ namespace 故障処理作業
                 {
                     TimeSpan 一日 = new TimeSpan(1, 0, 0, 0);
                     TimeSpan 出動夜計算時間前日分 = 昼計算終了時刻 - 出動報告日時;
-                    // For an early-morning dispatch, 昼夜境界日時 is today's 17:15 and this is the time
-                    // after it. For an evening dispatch, 17:15 is the previous evening's, so this
-                    // also includes the whole night and day before.
+                    // 昼夜境界日時 becomes the 17:15 after the 8:30 night end: today's for an
+                    // early-morning dispatch, the next day's for an evening dispatch.
+                    if (昼夜境界日時 < 昼計算終了時刻) { 昼夜境界日時 = 昼夜境界日時.AddDays(1); }
                     TimeSpan 超勤計算時間当日分 = 完了報告日時 - 昼夜境界日時;
                     夜計算終了時刻 = 出動夜計算時間前日分 + 超勤計算時間当日分 - 超勤休憩時間;
 
@@ -651,8 +653,7 @@ namespace 故障処理作業
                     //昼夜足した時間を計算
                     出動夜小数 = 画面.時間丸め(夜計算終了時刻.TotalMinutes);
                     // The day part is the span between the two boundary variables minus the day
-                    // deduction. For an early-morning dispatch, this is 8:30 to 17:15, 8 hours 45
-                    // minutes.
+                    // deduction, 8:30 to 17:15, 8 hours 45 minutes.
                     出動昼計算時間 = 昼夜境界日時 - 昼計算終了時刻 - 休憩時間;
                     出動昼小数 = 画面.時間丸め(出動昼計算時間.TotalMinutes);
                     作業山積計算時間 = 完了報告日時 - 出動報告日時 - 休憩時間 - 超勤休憩時間;

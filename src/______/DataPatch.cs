@@ -97,7 +97,7 @@ namespace 故障処理作業 {
                 case TypeCode.Int32: return "INTEGER";
                 case TypeCode.Int16: return "SMALLINT";
                 case TypeCode.Double: return "DOUBLE";
-                case TypeCode.Decimal: return "DECIMAL";
+                case TypeCode.Decimal: return "DECIMAL(28, 10)";
                 case TypeCode.String: return "TEXT";
                 case TypeCode.DateTime: return "DATETIME";
                 case TypeCode.Boolean: return "YESNO";

@@ -17,6 +17,7 @@ namespace 故障処理作業.Tests
         [InlineData(16, 45, 17, 16, 0.5, 0.0)]    // ⑦ 夜が 15 分未満: 全部昼
         [InlineData(7, 45, 8, 31, 0.0, 1.0)]      // ⑩ 昼が 15 分未満: 全部夜
         [InlineData(12, 0, 8, 0, 5.5, 14.5)]      // ⑭ 切り上げ過ぎた分を多い方から引く
+        [InlineData(16, 30, 18, 0, 1.0, 0.5)]     // 昼夜 45 分ずつ: 切り上げ過ぎた分を夜から引く
         [InlineData(0, 0, 23, 59, 9.0, 15.0)]     // ⑰ 早朝・昼・夜を一日で
         [InlineData(17, 14, 13, 30, 5.0, 15.5)]   // [6] 翌日の早朝から昼へ
         public void 作業時間は昼夜に分けて半時間に丸める(int 時, int 分, int 終了時, int 終了分, double 昼, double 夜)
@@ -97,6 +98,7 @@ namespace 故障処理作業.Tests
             Assert.Equal(2.0, 写真帳.Cells[30, 28].Value);
 
             string[] k = File.ReadAllLines(Path.Combine(工事フォルダ, "添付ファイル", "新宿_000123K.txt"));
+            Assert.Equal("[故障処理]", k[0]);
             Assert.Contains("[合計金額]\t" + 処理票.Cells[51, 30].Value, k);
             Assert.Contains("[消費税相当額]\t" + 処理票.Cells[50, 30].Value, k);
             Assert.Contains("[施工区分夜]", k);

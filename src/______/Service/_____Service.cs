@@ -168,14 +168,14 @@ namespace 故障処理作業.Service
             var over = (day15 + night15) * 60 - totalMinutes;
 
             // The rounded excess (0.5 in the example) is taken from the larger part only, so 15.0
-            // becomes 14.5. When both parts are equal, nothing is deducted.
+            // becomes 14.5. When both parts are equal, it is taken from night.
             if (over > 0)
             {
                 // 切り上げによる「余剰時間」を
                 // day / night の大きい方から控除する。
                 if (day15 > night15)
                     day15 -= RoundToHalfHour(Math.Abs(over));
-                else if (night15 > day15)
+                else
                     night15 -= RoundToHalfHour(Math.Abs(over));
                 
                 return (day15, night15);

@@ -175,15 +175,14 @@ namespace 故障処理作業.Service
 					}
 					ws_.Cells[49, 5].Value = inp.施工会社_西新宿対応;
 					ws_.Cells[51, 5].Value = inp.現場責任者名_西新宿対応;
+					// Tax is one tenth of the sum, rounded down. For example 12345 gives tax
+					// 1234 and a total of 12345 + 1234 = 13579. The K file reads both.
+					App.消費税 = Math.Floor(App.計 / 10);
+					App.合計 = Math.Floor(App.計) + App.消費税;
 					// Totals are written only when there are 13 items or fewer, because with more
-					// the items use rows 49 to 51. With 14 or more items, App.消費税 and App.合計 are
-					// not assigned here and keep whatever they held before.
+					// the items use rows 49 to 51.
 					if (k数 <= 13)
 					{
-						// Tax is one tenth of the sum, rounded down. For example 12345 gives tax
-						// 1234 and a total of 12345 + 1234 = 13579.
-						App.消費税 = Math.Floor(App.計 / 10);
-						App.合計 = Math.Floor(App.計) + App.消費税;
 						ws_.Cells[49, 30].Value = App.計;
 						ws_.Cells[50, 30].Value = App.消費税;
 						ws_.Cells[51, 30].Value = App.合計;
@@ -483,11 +482,12 @@ namespace 故障処理作業.Service
 					{
 						// When the item count is an exact multiple of 23, the last filled sheet is
 						// full. The grand total then goes on the next sheet, for example 46 items
-						// put the total on sheet 3.
+						// put the total on sheet 3. For 92 items a blank copy of the template's
+						// sheet 1 is added as sheet 5.
 						if (番号格納 % 23 == 0)
 						{
 							施工形態_施工形態名称_ = "作業内訳書" + (j + 1).ToString();
-							ws_ = package.Workbook.Worksheets[施工形態_施工形態名称_];
+							ws_ = package.Workbook.Worksheets[施工形態_施工形態名称_] ?? package.Workbook.Worksheets.Add(施工形態_施工形態名称_, new ExcelPackage(template).Workbook.Worksheets["作業内訳書1"]);
 							ws_.Cells[29, 25].Value = out_valueW;
 						}
 						else
@@ -559,7 +559,7 @@ namespace 故障処理作業.Service
 				return "";
 			}
 			var template = new FileInfo(path1);
-			var sb = new StringBuilder("[故障処理]");
+			var sb = new StringBuilder("[故障処理]" + "\r\n");
 			sb.AppendLine("[送付日付]" + "\t" + DateTime.Now.ToString("yyyy/MM/dd HH:mm"));
 			sb.AppendLine("[年度]" + "\t" + App.R年度情報);
 			sb.AppendLine("[工事情報]");

@@ -137,12 +137,13 @@ namespace 故障処理作業.Tests
             値("施工会社_手入力").Value = "別会社";
             一覧("dgvk1").Rows[0].Cells["備考1_手入力"].Value = "メモ";
             画面.dgv完了届.Rows.Add("Senjo", "D200", "m", "1", "15000", "15000", "");
-            foreach (string 項目 in new[] { "仮番号_西新宿対応", "代表取締役名_西新宿対応", "代表理事名_西新宿対応" }) 値(項目).Value = "前の工事";
+            string[] 西新宿の項目 = { "仮番号_西新宿対応", "代表取締役名_西新宿対応", "代表理事名_西新宿対応" };
+            foreach (string 項目 in 西新宿の項目) 値(項目).Value = "前の工事";
 
             画面.クリア();
 
             Assert.Empty(App.dt.ks.ku.C完了届list);
-            foreach (string 項目 in new[] { "仮番号_西新宿対応", "代表取締役名_西新宿対応", "代表理事名_西新宿対応" }) Assert.Equal("", 値(項目).Value);
+            foreach (string 項目 in 西新宿の項目) Assert.Equal("", 値(項目).Value);
 
             Assert.Equal("", 値("作業番号_手入力").Value);
             Assert.Equal("", 値("施工会社_手入力").Value);

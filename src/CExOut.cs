@@ -54,8 +54,8 @@ public class CExOut
 
             double pct = 0;
             //作業内訳書
-            int American = System.Convert.ToInt16(Math.Ceiling(合計 / 23));
-            for (int i = 1; i <= American; i++)
+            int WS数 = System.Convert.ToInt16(Math.Ceiling(合計 / 23));
+            for (int i = 1; i <= WS数; i++)
             {
                 PctSheetNm = "作業内訳書" + i.ToString();
 
@@ -65,7 +65,7 @@ public class CExOut
                 pctSheet.Cells["X2"].Value = App.施工地域名称;
                 pctSheet.Cells["AB3"].Value = inp.作業番号_手入力;
                 pctSheet.Cells["AF2"].Value = i;
-                pctSheet.Cells["AG3"].Value = American;
+                pctSheet.Cells["AG3"].Value = WS数;
 
 
                 pctLineNum = 0;
@@ -118,7 +118,7 @@ public class CExOut
                     }
                 }
                 // The grand total is written once, on the last page that holds rows.
-                if (American == i)
+                if (WS数 == i)
                 {
                     // When the row count is an exact multiple of 23, the total goes in Y29 of the
                     // next numbered sheet, which holds no rows. For 46 rows, sheets 1 and 2 are
@@ -140,10 +140,10 @@ public class CExOut
             // Counts that extra total-only sheet, so the protect and delete loops below keep it.
             if (合計 % 23 == 0)
             {
-                American++;
+                WS数++;
             }
             // Locks every sheet that is kept, before the unused ones are deleted.
-            for (int i = 1; i <= American; i++)
+            for (int i = 1; i <= WS数; i++)
             {
                 PctSheetNm = "作業内訳書" + i.ToString();
                 xl.Workbook.Worksheets[PctSheetNm].Protection.SetPassword("SHEET_PASSWORD");
@@ -152,7 +152,7 @@ public class CExOut
 
             // The template is assumed to hold exactly four 作業内訳書 sheets. Sheets past the used
             // count are removed, so at most 4 × 23 = 92 rows fit.
-            for (int i = American + 1; i <= 4; i++)
+            for (int i = WS数 + 1; i <= 4; i++)
             {
                 PctSheetNm = "作業内訳書" + i.ToString();
                 xl.Workbook.Worksheets.Delete(PctSheetNm);

@@ -55,7 +55,7 @@ namespace 故障処理作業
 
             // The form instance is used only for its result-list reset and for 時間丸め. It is never
             // shown.
-            Form入力画面 F_NonyushiryouKakunin = new Form入力画面();
+            Form入力画面 画面 = new Form入力画面();
 
             DateTime 区切時刻1 = DateTime.MinValue;
             DateTime 区切時刻2 = DateTime.MinValue;
@@ -140,7 +140,7 @@ namespace 故障処理作業
 
 
             // Clears the previous result lines before this run fills the display slots.
-            F_NonyushiryouKakunin.時間計算結果List初期化();
+            画面.時間計算結果List初期化();
 
             /*-------------------------------------------------------
             　時間計算　表示文格納
@@ -227,7 +227,7 @@ namespace 故障処理作業
             {
                 出動時間_timeSpan = 完了報告時間 - 出動報告時間 - 控除時間;
 
-                出動時間_double = F_NonyushiryouKakunin.時間丸め(出動時間_timeSpan.TotalMinutes);
+                出動時間_double = 画面.時間丸め(出動時間_timeSpan.TotalMinutes);
 
 
                 // A negative net time swaps the formula text for a message and writes no quantity.
@@ -262,7 +262,7 @@ namespace 故障処理作業
                 数量1 = 出動時間_double;
                 // The guard hours add the deduction back, so they cover the full clock time from
                 // dispatch to completion.
-                数量_交通誘導員1 = F_NonyushiryouKakunin.時間丸め(出動時間_timeSpan.TotalMinutes + 控除時間.TotalMinutes);
+                数量_交通誘導員1 = 画面.時間丸め(出動時間_timeSpan.TotalMinutes + 控除時間.TotalMinutes);
                 
                 return;
             }
@@ -273,7 +273,7 @@ namespace 故障処理作業
             {
                 出動時間_timeSpan = 完了報告時間 - 出動報告時間 - 控除時間;
 
-                出動時間_double = F_NonyushiryouKakunin.時間丸め(出動時間_timeSpan.TotalMinutes);
+                出動時間_double = 画面.時間丸め(出動時間_timeSpan.TotalMinutes);
 
                 if (出動時間_timeSpan.TotalMinutes >= 0)
                 {
@@ -305,7 +305,7 @@ namespace 故障処理作業
                 昼夜1 = 1;
                 超勤1 = 0;
                 数量1 = 出動時間_double;
-                数量_交通誘導員2 = F_NonyushiryouKakunin.時間丸め(出動時間_timeSpan.TotalMinutes + 控除時間.TotalMinutes);
+                数量_交通誘導員2 = 画面.時間丸め(出動時間_timeSpan.TotalMinutes + 控除時間.TotalMinutes);
 
                 return;
             }
@@ -316,19 +316,19 @@ namespace 故障処理作業
             {
                 出動時間_timeSpan = 区切時刻2 - 出動報告時間 - 控除時間;
 
-                出動時間_double = F_NonyushiryouKakunin.時間丸め(出動時間_timeSpan.TotalMinutes);
+                出動時間_double = 画面.時間丸め(出動時間_timeSpan.TotalMinutes);
 
                 // Overtime uses its own deduction (超勤控除時間) and the 30 minutes of travel. Example:
                 // end 17:15, completion 19:00, no deduction, gives 1:45 + 0:30 = 2:15 before
                 // rounding.
                 超勤時間_timeSpan = 完了報告時間 - 区切時刻2 - 超勤控除時間 + 移動時間;
 
-                超勤時間_double = F_NonyushiryouKakunin.時間丸め(超勤時間_timeSpan.TotalMinutes);
+                超勤時間_double = 画面.時間丸め(超勤時間_timeSpan.TotalMinutes);
 
                 // The total is rounded as one span, separately from the parts, so it can differ
                 // from the sum of the rounded parts.
                 総合時間_timeSpan = 完了報告時間 - 出動報告時間 - 控除時間 - 超勤控除時間 + 移動時間;
-                総合時間_double = F_NonyushiryouKakunin.時間丸め(総合時間_timeSpan.TotalMinutes);
+                総合時間_double = 画面.時間丸め(総合時間_timeSpan.TotalMinutes);
 
                 // The adjustment is the rounding gap between the rounded total and the rounded
                 // parts. It is added to the larger part so the stored slots add up to the rounded
@@ -476,8 +476,8 @@ namespace 故障処理作業
                         }
                             
 
-                        数量_交通誘導員1 = F_NonyushiryouKakunin.時間丸め(出動時間_timeSpan.TotalMinutes);
-                        数量_交通誘導員2 = F_NonyushiryouKakunin.時間丸め(超勤時間_timeSpan.TotalMinutes);
+                        数量_交通誘導員1 = 画面.時間丸め(出動時間_timeSpan.TotalMinutes);
+                        数量_交通誘導員2 = 画面.時間丸め(超勤時間_timeSpan.TotalMinutes);
 
                     }
                     else//交通誘導出動時間計算　平日夜
@@ -502,8 +502,8 @@ namespace 故障処理作業
                             出動時間_timeSpan = 区切時刻1.AddDays(1) - 区切時刻2;
                         }
 
-                        数量_交通誘導員1 = F_NonyushiryouKakunin.時間丸め(出動時間_timeSpan.TotalMinutes);
-                        数量_交通誘導員2 = F_NonyushiryouKakunin.時間丸め(超勤時間_timeSpan.TotalMinutes);
+                        数量_交通誘導員1 = 画面.時間丸め(出動時間_timeSpan.TotalMinutes);
+                        数量_交通誘導員2 = 画面.時間丸め(超勤時間_timeSpan.TotalMinutes);
 
                     }
 
@@ -531,16 +531,16 @@ namespace 故障処理作業
                 if (inp.出動タイプ_code == 2 && 昼夜計算フラグ == 0 && 完了報告時間 <= 区切時刻1.AddDays(1))
                 {
                     出動時間_timeSpan = 区切時刻2 - 出動報告時間 - 控除時間;
-                    出動時間_double = F_NonyushiryouKakunin.時間丸め(出動時間_timeSpan.TotalMinutes);
+                    出動時間_double = 画面.時間丸め(出動時間_timeSpan.TotalMinutes);
 
                     // In this branch the night share reuses the overtime variables and 超勤控除時間
                     // serves as the night deduction.
                     超勤時間_timeSpan = 完了報告時間 - 区切時刻2 - 超勤控除時間;
-                    超勤時間_double = F_NonyushiryouKakunin.時間丸め(超勤時間_timeSpan.TotalMinutes);
+                    超勤時間_double = 画面.時間丸め(超勤時間_timeSpan.TotalMinutes);
 
 
                     総合時間_timeSpan = 完了報告時間 - 出動報告時間 - 控除時間 - 超勤控除時間;
-                    総合時間_double = F_NonyushiryouKakunin.時間丸め(総合時間_timeSpan.TotalMinutes);
+                    総合時間_double = 画面.時間丸め(総合時間_timeSpan.TotalMinutes);
 
                     調整時間_double = 総合時間_double - 出動時間_double - 超勤時間_double;
 
@@ -571,12 +571,12 @@ namespace 故障処理作業
                         数量1 = 出動時間_double;
                         // Each guard field is the rounded share plus its own deduction added back,
                         // which is gross day time and gross night time.
-                        数量_交通誘導員1 = F_NonyushiryouKakunin.時間丸め(出動時間_timeSpan.TotalMinutes + 控除時間.TotalMinutes);
+                        数量_交通誘導員1 = 画面.時間丸め(出動時間_timeSpan.TotalMinutes + 控除時間.TotalMinutes);
 
                         昼夜2 = 1;
                         超勤2 = 0;
                         数量2 = 超勤時間_double;
-                        数量_交通誘導員2 = F_NonyushiryouKakunin.時間丸め(超勤時間_timeSpan.TotalMinutes + 超勤控除時間.TotalMinutes);
+                        数量_交通誘導員2 = 画面.時間丸め(超勤時間_timeSpan.TotalMinutes + 超勤控除時間.TotalMinutes);
 
 
                         // The adjustment goes to the larger of the two shares. On a tie it goes to
@@ -670,21 +670,21 @@ namespace 故障処理作業
                     }
 
                     出動時間_timeSpan = 区切時刻2 - 出動報告時間 - 控除時間;
-                    出動時間_double = F_NonyushiryouKakunin.時間丸め(出動時間_timeSpan.TotalMinutes);
+                    出動時間_double = 画面.時間丸め(出動時間_timeSpan.TotalMinutes);
 
                     // The night share is always the full 15:15 from 17:15 to 8:30, less the night
                     // deduction.
                     超勤時間_timeSpan = 区切時刻1.AddDays(1) - 区切時刻2 - 超勤控除時間;
-                    超勤時間_double = F_NonyushiryouKakunin.時間丸め(超勤時間_timeSpan.TotalMinutes);
+                    超勤時間_double = 画面.時間丸め(超勤時間_timeSpan.TotalMinutes);
 
                     // Despite its name, 移動控除時間 here holds the overtime after next-day 8:30 plus
                     // the 30 minutes of travel. Example: completion 10:00 gives 1:30 + 0:30 =
                     // 2:00.
                     移動控除時間_timeSpan = 完了報告時間 - 区切時刻1.AddDays(1) + 移動時間;
-                    移動控除時間_double = F_NonyushiryouKakunin.時間丸め(移動控除時間_timeSpan.TotalMinutes);
+                    移動控除時間_double = 画面.時間丸め(移動控除時間_timeSpan.TotalMinutes);
 
                     総合時間_timeSpan = 完了報告時間 - 出動報告時間 - 控除時間 - 超勤控除時間 + 移動時間;
-                    総合時間_double = F_NonyushiryouKakunin.時間丸め(総合時間_timeSpan.TotalMinutes);
+                    総合時間_double = 画面.時間丸め(総合時間_timeSpan.TotalMinutes);
 
                     // Here the adjustment always goes to the night share, whatever its sign, so
                     // slots 1 to 3 add up to the rounded total.
@@ -786,8 +786,8 @@ namespace 故障処理作業
 
 
 
-                        数量_交通誘導員1 = F_NonyushiryouKakunin.時間丸め(昼間時間_timeSpan.TotalMinutes);
-                        数量_交通誘導員2 = F_NonyushiryouKakunin.時間丸め(夜間時間_timeSpan.TotalMinutes);
+                        数量_交通誘導員1 = 画面.時間丸め(昼間時間_timeSpan.TotalMinutes);
+                        数量_交通誘導員2 = 画面.時間丸め(夜間時間_timeSpan.TotalMinutes);
 
 
                         App.時間計算結果2[(int)App.結果表示FLAG.Num0] = "\n";
@@ -829,13 +829,13 @@ namespace 故障処理作業
 
                     // In this branch 移動控除時間 is the night dispatch share, not travel.
                     移動控除時間_timeSpan = 区切時刻2 - 出動報告時間 - 控除時間;
-                    移動控除時間_double = F_NonyushiryouKakunin.時間丸め(移動控除時間_timeSpan.TotalMinutes);
+                    移動控除時間_double = 画面.時間丸め(移動控除時間_timeSpan.TotalMinutes);
 
                     超勤時間_timeSpan = 完了報告時間 - 区切時刻2 - 超勤控除時間 + 移動時間;
-                    超勤時間_double = F_NonyushiryouKakunin.時間丸め(超勤時間_timeSpan.TotalMinutes);
+                    超勤時間_double = 画面.時間丸め(超勤時間_timeSpan.TotalMinutes);
 
                     総合時間_timeSpan = 完了報告時間 - 出動報告時間 - 控除時間 - 超勤控除時間 + 移動時間;
-                    総合時間_double = F_NonyushiryouKakunin.時間丸め(総合時間_timeSpan.TotalMinutes);
+                    総合時間_double = 画面.時間丸め(総合時間_timeSpan.TotalMinutes);
 
                     // The adjustment always goes to the night share in slot 1, so slots 1 and 2
                     // add up to the rounded total.
@@ -944,8 +944,8 @@ namespace 故障処理作業
                         }
 
 
-                        数量_交通誘導員1 = F_NonyushiryouKakunin.時間丸め(出動時間_timeSpan.TotalMinutes);
-                        数量_交通誘導員2 = F_NonyushiryouKakunin.時間丸め(超勤時間_timeSpan.TotalMinutes);
+                        数量_交通誘導員1 = 画面.時間丸め(出動時間_timeSpan.TotalMinutes);
+                        数量_交通誘導員2 = 画面.時間丸め(超勤時間_timeSpan.TotalMinutes);
                     }
                     else if (移動控除時間_timeSpan.TotalMinutes < 0)
                     {

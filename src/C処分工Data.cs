@@ -12,10 +12,10 @@ public class C処分工Data
         // There are four disposal rows, and Clear resets the same four.
         for (int i = 0; i < 4; i++)
         {
-            C処分工 CWorkData1 = new C処分工();
+            C処分工 C処分工1 = new C処分工();
 
 
-            C処分工list.Add(CWorkData1);
+            C処分工list.Add(C処分工1);
         }
 
 

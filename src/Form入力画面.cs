@@ -276,7 +276,7 @@ namespace 故障処理作業 {
         private void 実行(Action 操作) {
             try {
                 操作();
-            } catch (System.ComponentModel.Win32Exception ex) {
+            } catch (Win32Exception ex) {
                 // 保存した帳票をデスクトップの関連付け (Excel など) で開く所。ファイルは書けている。
                 sb.Msg("ファイルは保存しましたが、開けませんでした。\n" + ex.Message, "故障処理作業");
             } catch (Exception ex) {
@@ -376,8 +376,7 @@ namespace 故障処理作業 {
         }
 
         private static object 値(FieldInfo f, object o) {
-            object v = f.GetValue(o);
-            return v ?? "";
+            return f.GetValue(o) ?? "";
         }
 
         private static void 設定(FieldInfo f, object o, DataGridViewCell cell) {

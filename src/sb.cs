@@ -140,12 +140,7 @@ static class sb
     #endregion
     public static void display_title(DataGridView dgv, string title, string v2)
     {
-        string s1 = (string)title;
-        string s2 = (string)v2;
-        string s3 = "";
-        string s4 = "";       
-
-        dgv.Rows.Add(s1, s2, s3, s4);
+        dgv.Rows.Add(title, v2, "", "");
 
         int r, c = dgv.Rows.Count - 1;
 
@@ -157,12 +152,7 @@ static class sb
     {
         if (d == 0) return;
 
-        string s1 = (string)title;
-        string s2 = (string)v2;
-        string s3 = "";
-        string s4 = "";
-
-        dgv.Rows.Add(s1, s2, s3, s4);
+        dgv.Rows.Add(title, v2, "", "");
 
         int r, c = dgv.Rows.Count - 1;
 
@@ -175,12 +165,7 @@ static class sb
     {
         if (s == "") return;
 
-        string s1 = (string)title;
-        string s2 = (string)v2;
-        string s3 = "";
-        string s4 = "";
-
-        dgv.Rows.Add(s1, s2, s3, s4);
+        dgv.Rows.Add(title, v2, "", "");
 
         int r, c = dgv.Rows.Count - 1;
 

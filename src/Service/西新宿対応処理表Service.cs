@@ -27,7 +27,7 @@ namespace 故障処理作業.Service
 			var path = App.保存フォルダパス + outfile;
 			var path1 = App.m_currentDir + @"\Def\帳票_base" + templat;
 
-			var 施工形態_施工形態名称_ = string.Empty;
+			var シート名 = string.Empty;
 			var k数 = 0;
 
 			if (App.保存フォルダパス == "")
@@ -52,8 +52,8 @@ namespace 故障処理作業.Service
 					// The running total is reset on each sheet, so every sheet sums the same rows
 					// and the values kept after the loop equal one sheet's sum.
 					App.計 = 0;
-					施工形態_施工形態名称_ = "処理票" + i.ToString() + "_1";
-					var ws_ = package.Workbook.Worksheets[施工形態_施工形態名称_];
+					シート名 = "処理票" + i.ToString() + "_1";
+					var ws_ = package.Workbook.Worksheets[シート名];
 					ws_.Cells[8, 2].Value = "西部第一下水道";
 					ws_.Cells[9, 2].Value = "新宿";
 					ws_.Cells[9, 7].Value = inp.作業通報番号_西新宿対応;
@@ -436,14 +436,14 @@ namespace 故障処理作業.Service
 			var bFile = false;
 			using (var package = new ExcelPackage(new FileInfo(path1)))
 			{
-				var 施工形態_施工形態名称_ = string.Empty;
+				var シート名 = string.Empty;
 				double 番号格納 = App.dt.ks.ku.C完了届list.Count;
 				double out_valueW = 0;
 				int WS数 = Convert.ToInt16(Math.Ceiling(番号格納 / 23));
 				for (int j = 1; j <= WS数; j++)
 				{
-					施工形態_施工形態名称_ = "作業内訳書" + j.ToString();
-					var ws_ = package.Workbook.Worksheets[施工形態_施工形態名称_];
+					シート名 = "作業内訳書" + j.ToString();
+					var ws_ = package.Workbook.Worksheets[シート名];
 					ws_.Cells[2, 24].Value = "新宿区";
 					ws_.Cells[3, 28].Value = inp.作業番号_西新宿対応;
 					ws_.Cells[2, 32].Value = j;
@@ -486,8 +486,8 @@ namespace 故障処理作業.Service
 						// sheet 1 is added as sheet 5.
 						if (番号格納 % 23 == 0)
 						{
-							施工形態_施工形態名称_ = "作業内訳書" + (j + 1).ToString();
-							ws_ = package.Workbook.Worksheets[施工形態_施工形態名称_] ?? package.Workbook.Worksheets.Add(施工形態_施工形態名称_, new ExcelPackage(template).Workbook.Worksheets["作業内訳書1"]);
+							シート名 = "作業内訳書" + (j + 1).ToString();
+							ws_ = package.Workbook.Worksheets[シート名] ?? package.Workbook.Worksheets.Add(シート名, new ExcelPackage(template).Workbook.Worksheets["作業内訳書1"]);
 							ws_.Cells[29, 25].Value = out_valueW;
 						}
 						else
@@ -505,8 +505,8 @@ namespace 故障処理作業.Service
 				}
 				for (int k = 1; k <= WS数; k++)
 				{
-					施工形態_施工形態名称_ = "作業内訳書" + k.ToString();
-					var ws_ = package.Workbook.Worksheets[施工形態_施工形態名称_];
+					シート名 = "作業内訳書" + k.ToString();
+					var ws_ = package.Workbook.Worksheets[シート名];
 					ws_.Protection.SetPassword("dgn");
 				}
 
@@ -514,8 +514,8 @@ namespace 故障処理作業.Service
 				// removed.
 				for (int i = WS数 + 1; i <= 4; i++)
 				{
-					施工形態_施工形態名称_ = "作業内訳書" + i.ToString();
-					package.Workbook.Worksheets.Delete(施工形態_施工形態名称_);
+					シート名 = "作業内訳書" + i.ToString();
+					package.Workbook.Worksheets.Delete(シート名);
 				}
 
 				foreach (var worksheet in package.Workbook.Worksheets)
@@ -808,7 +808,7 @@ namespace 故障処理作業.Service
 			 var inpV = App.dt.ks.inpV;
 
 			App.施工地域名称 = "新宿";
-			var 施工形態_施工形態名称_ = string.Empty;
+			var シート名 = string.Empty;
 			var outfile = @"\03故障等処理作業写真帳_base.xlsm";
 			var template = @"\" + App.施工地域名称 + inp.作業番号_西新宿対応 + "写真帳.xlsm";
 			var path = App.保存フォルダパス + template;
@@ -833,8 +833,8 @@ namespace 故障処理作業.Service
 			var bFile = false;
 			using (var package = new ExcelPackage(new FileInfo(pathToUse)))
 			{
-				施工形態_施工形態名称_ = "写真帳";
-					var ws_ = package.Workbook.Worksheets[施工形態_施工形態名称_];
+				シート名 = "写真帳";
+					var ws_ = package.Workbook.Worksheets[シート名];
 					// The year cell takes App.R年度情報 without its "R".
 					ws_.Cells[12, 16].Value = App.R年度情報.Replace("R","");
 					ws_.Cells[12, 21].Value = App.施工地域名称;

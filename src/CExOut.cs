@@ -1359,7 +1359,7 @@ public class CExOut
     public string 出動体制_車両_待機班外()
     {
         string 出動車両名 = "";
-        string 持出出動車両CODE = "";
+        string 持出出動車両名称 = "";
         C故障処理作業Inp inp = App.dt.ks.inp;
 
         for (int i = 0; i < 30; i++)
@@ -1370,18 +1370,18 @@ public class CExOut
             {
                 if (inp.ts.C待機班外出動車両list[i].処理票印刷用_手入力 != "")
                 {
-                    持出出動車両CODE = 出動車両班外名称(i);
+                    持出出動車両名称 = 出動車両班外名称(i);
                     if (出動車両名 != "")
                     {
                         出動車両名 += "･";
                     }
                     if (inp.ts.C待機班外出動車両list[i].処理票印刷用_手入力 == "1")
                     {
-                        出動車両名 += 持出出動車両CODE;
+                        出動車両名 += 持出出動車両名称;
                     }
                     else
                     {
-                        出動車両名 = 出動車両名 + 持出出動車両CODE + "×" + inp.ts.C待機班外出動車両list[i].処理票印刷用_手入力 + "台";
+                        出動車両名 = 出動車両名 + 持出出動車両名称 + "×" + inp.ts.C待機班外出動車両list[i].処理票印刷用_手入力 + "台";
                     }
                 }
             }
@@ -1449,10 +1449,10 @@ public class CExOut
     /// Maps a vehicle slot index to its short name, using half-width katakana. Slots 15 to 18 and
     /// anything out of range give "".
     /// </summary>
-    public string 出動車両班外名称(int 名称)
+    public string 出動車両班外名称(int 番号)
     {
         string 出動車両班外名称 = "";
-        switch (名称)
+        switch (番号)
         {
             case 0:
                 出動車両班外名称 = "2T高圧洗浄車";
@@ -1538,10 +1538,10 @@ public class CExOut
     /// <summary>
     /// Same slot indices as 出動車両班外名称, but with full-width, spaced names.
     /// </summary>
-    public string 出動車両班外名称_添付(int 名称)
+    public string 出動車両班外名称_添付(int 番号)
     {
         string 出動車両班外名称_添付 = "";
-        switch (名称)
+        switch (番号)
         {
             case 0:
                 出動車両班外名称_添付 = "2t 高圧洗浄車";

@@ -5,7 +5,7 @@ using 故障処理作業;
 namespace 故障処理作業.Service
 {
     /// <summary>
-    /// 標準化対象 Service クラス
+    /// 西新宿対応の入力検査、昼夜の工数計算、作業内訳書の行作成。
     /// </summary>
     public class 西新宿対応Service
     {

@@ -228,8 +228,6 @@ public class C故障処理作業DB
     /// </summary>
     public void UPDATE_SQL_IN00(C故障処理作業Inp inp, OleDbConnection _con, OleDbTransaction _trn)
     {
-        // UPDATEの時間
-        System.DateTime t_temp = System.DateTime.Now;
         string sql = "";
 
         //SQL作成
@@ -272,8 +270,6 @@ public class C故障処理作業DB
     /// </summary>
     public void UPDATE_SQL_IN01(C故障処理作業Inp inp, OleDbConnection _con, OleDbTransaction _trn)
     {
-        // UPDATEの時間
-        System.DateTime t_temp = System.DateTime.Now;
         string Sql = "";
 
         //SQL作成
@@ -306,8 +302,6 @@ public class C故障処理作業DB
     /// </summary>
     private void UPDATE_SQL_IN02(C故障処理作業Inp inp, OleDbConnection _con, OleDbTransaction _trn)
     {
-        // UPDATEの時間
-        System.DateTime t_temp = System.DateTime.Now;
         string Sql = "";
 
         //SQL作成
@@ -350,8 +344,6 @@ public class C故障処理作業DB
     /// </summary>
     private void UPDATE_SQL_IN03(C故障処理作業Inp inp, OleDbConnection _con, OleDbTransaction _trn)
     {
-        // UPDATEの時間
-        System.DateTime t_temp = System.DateTime.Now;
         string Sql = "";
 
         //SQL作成
@@ -393,8 +385,6 @@ public class C故障処理作業DB
     /// </summary>
     private void UPDATE_SQL_IN04(C故障処理作業Inp inp, OleDbConnection _con, OleDbTransaction _trn)
     {
-        // UPDATEの時間
-        System.DateTime t_temp = System.DateTime.Now;
         string Sql = "";
 
         //SQL作成
@@ -438,8 +428,6 @@ public class C故障処理作業DB
     /// </summary>
     private void UPDATE_SQL_IN05(C故障処理作業Inp inp, OleDbConnection _con, OleDbTransaction _trn)
     {
-        // UPDATEの時間
-        System.DateTime t_temp = System.DateTime.Now;
         string Sql = "";
 
 
@@ -466,8 +454,6 @@ public class C故障処理作業DB
     /// </summary>
     private void UPDATE_SQL_IN06(C故障処理作業Inp inp, OleDbConnection _con, OleDbTransaction _trn)
     {
-        // UPDATEの時間
-        System.DateTime t_temp = System.DateTime.Now;
         string Sql = "";
 
         //SQL作成
@@ -513,8 +499,6 @@ public class C故障処理作業DB
     /// </summary>
     private void UPDATE_SQL_IN07A(C故障処理作業Inp inp, OleDbConnection _con, OleDbTransaction _trn)
     {
-        // UPDATEの時間
-        System.DateTime t_temp = System.DateTime.Now;
         string Sql = "";
 
         // Crew 1 uses CODE 0 to 98, matching the list index. The list needs at least 99 entries.
@@ -544,8 +528,6 @@ public class C故障処理作業DB
     /// </summary>
     private void UPDATE_SQL_IN07B(C故障処理作業Inp inp, OleDbConnection _con, OleDbTransaction _trn)
     {
-        // UPDATEの時間
-        System.DateTime t_temp = System.DateTime.Now;
         string Sql = "";
 
 
@@ -574,8 +556,6 @@ public class C故障処理作業DB
     /// </summary>
     private void UPDATE_SQL_IN07C(C故障処理作業Inp inp, OleDbConnection _con, OleDbTransaction _trn)
     {
-        // UPDATEの時間
-        System.DateTime t_temp = System.DateTime.Now;
         string Sql = "";
 
         // Crew 3 uses the same 99-row layout.
@@ -604,8 +584,6 @@ public class C故障処理作業DB
     /// </summary>
     private void UPDATE_SQL_IN07D(C故障処理作業Inp inp, OleDbConnection _con, OleDbTransaction _trn)
     {
-        // UPDATEの時間
-        System.DateTime t_temp = System.DateTime.Now;
         string Sql = "";
 
         // Crew 4 uses the same 99-row layout.
@@ -632,8 +610,6 @@ public class C故障処理作業DB
     /// </summary>
     private void UPDATE_SQL_IN07E(C故障処理作業Inp inp, OleDbConnection _con, OleDbTransaction _trn)
     {
-        // UPDATEの時間
-        System.DateTime t_temp = System.DateTime.Now;
         string Sql = "";
 
         // Crew 5 uses the same 99-row layout.
@@ -663,8 +639,6 @@ public class C故障処理作業DB
     /// </summary>
     private void UPDATE_SQL_IN08A(C故障処理作業Inp inp, OleDbConnection _con, OleDbTransaction _trn)
     {
-        // UPDATEの時間
-        System.DateTime t_temp = System.DateTime.Now;
         string Sql = "";
 
         // Vehicle counts use CODE 0 to 29 per crew. Each crew list needs at least 30 entries.
@@ -688,8 +662,6 @@ public class C故障処理作業DB
     /// </summary>
     private void UPDATE_SQL_IN08B(C故障処理作業Inp inp, OleDbConnection _con, OleDbTransaction _trn)
     {
-        // UPDATEの時間
-        System.DateTime t_temp = System.DateTime.Now;
         string Sql = "";
 
         for (int i = 0; i < 30; i++)
@@ -712,8 +684,6 @@ public class C故障処理作業DB
     /// </summary>
     private void UPDATE_SQL_IN08C(C故障処理作業Inp inp, OleDbConnection _con, OleDbTransaction _trn)
     {
-        // UPDATEの時間
-        System.DateTime t_temp = System.DateTime.Now;
         string Sql = "";
 
         for (int i = 0; i < 30; i++)
@@ -735,8 +705,6 @@ public class C故障処理作業DB
     /// </summary>
     private void UPDATE_SQL_IN08D(C故障処理作業Inp inp, OleDbConnection _con, OleDbTransaction _trn)
     {
-        // UPDATEの時間
-        System.DateTime t_temp = System.DateTime.Now;
         string Sql = "";
 
         for (int i = 0; i < 30; i++)
@@ -759,8 +727,6 @@ public class C故障処理作業DB
     /// </summary>
     private void UPDATE_SQL_IN08E(C故障処理作業Inp inp, OleDbConnection _con, OleDbTransaction _trn)
     {
-        // UPDATEの時間
-        System.DateTime t_temp = System.DateTime.Now;
         string Sql = "";
 
         for (int i = 0; i < 30; i++)
@@ -784,8 +750,6 @@ public class C故障処理作業DB
     /// <param name="inp"></param>
     private void UPDATE_SQL_IN09(C故障処理作業Inp inp, OleDbConnection _con, OleDbTransaction _trn)
     {
-        // UPDATEの時間
-        System.DateTime t_temp = System.DateTime.Now;
         string Sql = "";
 
         // The standby free-input table has 11 rows, CODE 0 to 10.
@@ -812,8 +776,6 @@ public class C故障処理作業DB
     /// <param name="inp"></param>
     private void UPDATE_SQL_IN10(C故障処理作業Inp inp, OleDbConnection _con, OleDbTransaction _trn)
     {
-        // UPDATEの時間
-        System.DateTime t_temp = System.DateTime.Now;
         string Sql = "";
 
         // The non-standby dispatch free-input table has 28 rows, CODE 0 to 27.
@@ -840,8 +802,6 @@ public class C故障処理作業DB
     /// <param name="inp"></param>
     private void UPDATE_SQL_IN11(C故障処理作業Inp inp, OleDbConnection _con, OleDbTransaction _trn)
     {
-        // UPDATEの時間
-        System.DateTime t_temp = System.DateTime.Now;
         string Sql = "";
 
         // Only the settled values are written here. The calculated values are not stored for this
@@ -867,8 +827,6 @@ public class C故障処理作業DB
     /// </summary>
     public void UPDATE_SQL_INF1(C故障処理作業Inp inp, OleDbConnection _con, OleDbTransaction _trn)
     {
-        // UPDATEの時間
-        System.DateTime t_temp = System.DateTime.Now;
         string Sql = "";
 
         //SQL作成
@@ -890,8 +848,6 @@ public class C故障処理作業DB
     /// </summary>
     public void UPDATE_SQL_INF2(C故障処理作業Inp inp, OleDbConnection _con, OleDbTransaction _trn)
     {
-        // UPDATEの時間
-        System.DateTime t_temp = System.DateTime.Now;
         string Sql = "";
 
         //SQL作成
@@ -1030,8 +986,6 @@ public class C故障処理作業DB
     /// </summary>
     public void UPDATE_SQL_IN12(C故障処理作業Inp inp, OleDbConnection _con, OleDbTransaction _trn)
     {
-        // UPDATEの時間
-        System.DateTime t_temp = System.DateTime.Now;
         string Sql = "";
 
         //SQL作成

@@ -18,10 +18,6 @@ class ClassDataD
 
     public void 故障処理作業DATAread()
     {
-        C故障処理作業Inp inp = new C故障処理作業Inp();
-        C故障処理作業InpV inpV = new C故障処理作業InpV();
-        C故障処理作業Work work = new C故障処理作業Work();
-
         ks.read();
     }
 

@@ -37,7 +37,6 @@ namespace 故障処理作業 {
             // contractor come from the 西新宿対応 fields of inp.
             if (inp.西新宿対応_FLG) {
                 tx宛先.Text = s宛先;
-                Form入力画面 frm = new Form入力画面();
                 C故障処理作業DB db = new C故障処理作業DB();
                 s年度 = App.R年度情報;
                 // Called before the subject is built, and the subject reads App.施工地域名称, so this

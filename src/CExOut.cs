@@ -1179,7 +1179,6 @@ public class CExOut
     {
 
         C故障処理作業Inp inp = App.dt.ks.inp;
-        C故障処理作業InpV inpV = App.dt.ks.inpV;
 
         //東京都区CODE→施工地域名称変換
         東京都区呼出(inp.出張所_code);
@@ -1213,10 +1212,6 @@ public class CExOut
         if (File.Exists(upload_str))
         {
             filenm = upload_str;
-        }
-        else
-        {
-            FileInfo fi = new FileInfo(filenm);
         }
 
         bool BoolSaveStatus = false;

@@ -389,7 +389,7 @@ namespace 故障処理作業 {
             dgv.Columns.Clear();
             foreach (FieldInfo f in 項目(型)) {
                 DataGridViewColumn col = f.FieldType == typeof(bool)
-                    ? (DataGridViewColumn)new DataGridViewCheckBoxColumn()
+                    ? new DataGridViewCheckBoxColumn()
                     : new DataGridViewTextBoxColumn();
                 col.Name = f.Name;
                 col.HeaderText = f.Name;

@@ -20,7 +20,6 @@ namespace 故障処理作業.Service
 		public void Export(ValueTuple<double, double> clacResult)
 		{
 			var inp = App.dt.ks.inp;
-			var inpV = App.dt.ks.inpV;
 
 			var outfile = @"\02故障等処理作業処理票.xlsx";
 			var templat = @"\02故障等処理作業処理票_base.xlsx";
@@ -42,7 +41,6 @@ namespace 故障処理作業.Service
 				return;
 			}
 
-			var template = new FileInfo(path1);
 			var bFile = false;
 			using (var package = new ExcelPackage(new FileInfo(path1)))
 			{
@@ -537,10 +535,8 @@ namespace 故障処理作業.Service
 		public string Export添付ファイル()
 		{
 			var inp = App.dt.ks.inp;
-			var outfile = @"\添付ファイル.txt";
 			string outfileNm = "";
 			var path = "";
-			var path1 = App.m_currentDir + @"\Def\出力帳票" + outfile;
 
 			outfileNm = "新宿_";
 			// The work number is zero-padded to six characters. For example "123" gives
@@ -558,7 +554,6 @@ namespace 故障処理作業.Service
 				global::sb.MsgStop(path + "使用中ではありませんか？", "添付ファイル");
 				return "";
 			}
-			var template = new FileInfo(path1);
 			var sb = new StringBuilder("[故障処理]" + "\r\n");
 			sb.AppendLine("[送付日付]" + "\t" + DateTime.Now.ToString("yyyy/MM/dd HH:mm"));
 			sb.AppendLine("[年度]" + "\t" + App.R年度情報);
@@ -710,10 +705,8 @@ namespace 故障処理作業.Service
 		{
 			var inp = App.dt.ks.inp;
 
-			var outfile = @"\添付ファイル.txt";
 			string outfileNm = "";
 			var path = "";
-			var path1 = App.m_currentDir + @"\Def\出力帳票" + outfile;
 
 			outfileNm = "新宿_";
 			for (int o = 0; o < (6 - inp.作業番号_西新宿対応.Length); o++)
@@ -730,7 +723,6 @@ namespace 故障処理作業.Service
 				return "";
 			}
 
-			var template = new FileInfo(path1);
 			var sb = new StringBuilder("[故障処理]" + "\r\n")
 			.AppendLine("[年度]" + "\t" + App.R年度情報)
 			.AppendLine("[出張所]" + "\t" + "新宿")
@@ -805,7 +797,6 @@ namespace 故障処理作業.Service
 		public void Export写真帳()
 		{
 			 var inp = App.dt.ks.inp;
-			 var inpV = App.dt.ks.inpV;
 
 			App.施工地域名称 = "新宿";
 			var シート名 = string.Empty;
@@ -829,7 +820,6 @@ namespace 故障処理作業.Service
 			}
 			pathToUse = System.IO.File.Exists(path) ? path : (path1);
 
-			var template_ = new FileInfo(path1);
 			var bFile = false;
 			using (var package = new ExcelPackage(new FileInfo(pathToUse)))
 			{

@@ -216,7 +216,7 @@ namespace System.Data.OleDb
             using (SqliteCommand cm = Sqlite())
             {
                 object value = cm.ExecuteScalar();
-                return value is long ? (object)Convert.ToInt32(value) : value;
+                return value is long ? Convert.ToInt32(value) : value;
             }
         }
 
